@@ -1,0 +1,4 @@
+namespace UDPSocket
+{
+	public delegate void OnErrorDelegate(object sender, OnErrorArgs Args);
+}
