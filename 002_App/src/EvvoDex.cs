@@ -2,14 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
-using Crestron.SimplSharpPro;                       	
-using Crestron.SimplSharpPro.Diagnostics;		    	
-using Crestron.SimplSharpPro.DeviceSupport;         	
-using Crestron.SimplSharpPro.UI;
-using Crestron.SimplSharp.CrestronIO; 
 using Newtonsoft.Json;
-using Crestron.SimplSharp.CrestronLogger;
-using Crestron.SimplSharpPro.CrestronThread;
 
 namespace WelnoVan
 {

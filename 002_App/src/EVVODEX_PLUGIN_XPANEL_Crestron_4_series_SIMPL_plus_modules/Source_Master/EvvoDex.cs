@@ -4,7 +4,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;                      	// For Basic SIMPL# Classes
 
 namespace WelnoVan
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Crestron.SimplSharp;
 using Newtonsoft.Json.Linq;
-using Crestron.SimplSharp.Reflection;
 
 namespace WelnoVan
 {
@@ -321,7 +320,7 @@ namespace WelnoVan
         {
             gsIPAddress = IPAddress.Parse(sIPAddress);
             subEWDX.Add(gsIPAddress, EWDXPublisher);
-            FenlanixClass.ModuleList.Add(gsIPAddress, (int)ModuleCheck.EWDX);
+            FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Ewdx);
             this.SetSubscriptions();
         }
         #region EventSubcribe
@@ -331,7 +330,7 @@ namespace WelnoVan
             {
                 try
                 {
-                    _publisher = FenlanixClass.PublisherList[(int)ModuleCheck.EWDX];
+                    _publisher = FenlanixClass.PublisherList[(int)FenlanixPublishType.Ewdx];
                     _listener.Subscribe(_publisher);
                     _listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
                 }

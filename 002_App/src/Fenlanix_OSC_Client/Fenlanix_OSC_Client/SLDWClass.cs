@@ -139,7 +139,7 @@ namespace WelnoVan
         {
             gsIPAddress = IPAddress.Parse(sIPAddress);
             subSLDW.Add(gsIPAddress, SLDWPublisher);
-            FenlanixClass.ModuleList.Add(gsIPAddress, FenlanixClass.Device.SLDW);
+            FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Sldw);
             SetSubscriptions();
         }
 
@@ -149,7 +149,7 @@ namespace WelnoVan
             {
                 try
                 {
-                    _publisher = FenlanixClass.PublisherList[FenlanixClass.Device.SLDW];
+                    _publisher = FenlanixClass.PublisherList[(int)FenlanixPublishType.Sldw];
                     _listener.Subscribe(_publisher);
                     _listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
                 }

@@ -206,7 +206,7 @@ namespace WelnoVan
         {
             gsIPAddress = IPAddress.Parse(sIPAddress);
             subMCR.Add(gsIPAddress, MCRPublisher);
-            FenlanixClass.ModuleList.Add(gsIPAddress, FenlanixClass.FenlanixType.MCR);
+            FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Mcr);
 
             SetSubscriptions();
         }
@@ -218,7 +218,7 @@ namespace WelnoVan
             {
                 try
                 {
-                    _publisher = FenlanixClass.PublisherList[FenlanixClass.FenlanixType.MCR];
+                    _publisher = FenlanixClass.PublisherList[(int)FenlanixPublishType.Mcr];
                     _listener.Subscribe(_publisher);
                     _listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
                 }

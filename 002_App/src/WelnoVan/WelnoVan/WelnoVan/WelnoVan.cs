@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.Reflection;
-using Crestron.SimplSharp.Net.Http;
-using Crestron.SimplSharp.CrestronIO;
 using Crestron.SimplSharp.CrestronSockets;
 
 namespace WelnoVan

@@ -1,17 +1,8 @@
 using System;
 using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
-using Crestron.SimplSharpPro;                       				// For Basic SIMPL#Pro classes
-using Crestron.SimplSharpPro.CrestronThread;        				// For Threading
-using Crestron.SimplSharpPro.Diagnostics;		    				// For System Monitor Access
-using Crestron.SimplSharpPro.DeviceSupport;         				// For Generic Device Support
-using Crestron.SimplSharpPro.UI;
-using Crestron.SimplSharpPro.EthernetCommunication; 				// For TCP/IP networking
-using Crestron.SimplSharpPro.Gateways;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 
-using System.Net.Sockets;
-using Amib.Threading;
 
 
 using WelnoVan;
@@ -1050,7 +1041,7 @@ namespace UserModule_WELBELIO
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Convert and send value to Communication bit
-                ISCOMMUNICATING.Value = (int)SLDWFENLANIX.nCommunicating;
+                ISCOMMUNICATING.Value = (ushort)SLDWFENLANIX.nCommunicating;
             
 			}
 			finally

@@ -1,0 +1,8 @@
+using System;
+
+namespace UDPSocket
+{
+	public class OnErrorArgs : EventArgs
+	{
+	}
+}
