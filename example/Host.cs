@@ -35,7 +35,19 @@ namespace Example
                 signals[name] = Signals(module);
                 ((StringParameter)signals[name]["IPADDRESS"]).Set(ip[0]);
                 Dictionary<object, string> names = signals[name].ToDictionary(s => s.Value, s => s.Key);
-                module.OutputChange += output => Tell(name + " " + names[output] + " = " + Value(output));
+                Dictionary<object, string> shown = new Dictionary<object, string>();
+                module.OutputChange += output =>
+                {
+                    lock (shown)
+                    {
+                        string value;
+                        if (!shown.TryGetValue(output, out value) || value != Value(output))
+                        {
+                            shown[output] = Value(output);
+                            Tell(name + " " + names[output] + " = " + Value(output));
+                        }
+                    }
+                };
                 module.FunctionMain(null);
                 device = module;
             }

@@ -1,9 +1,21 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Simulator;
+using Xunit;
+
 namespace Tests
 {
-    /// <summary>The one host of the test run: the hub is static, so every test shares it and its modules.</summary>
+    /// <summary>The one host of the test run, as the example joins it: the hub is static, so every test shares it,
+    /// its modules and the simulated devices.</summary>
     public static class Rig
     {
         public const string Charger = "127.0.0.2";
+        public static readonly DeviceSimulator ChargerDevice = Device(Charger, "charger.json");
         public static readonly Example.Host Host = Start();
 
         private static Example.Host Start()
@@ -12,6 +24,32 @@ namespace Tests
             host.Start("FENLANIXCHG4N_2_02_00", Charger);
             host.Connect();
             return host;
+        }
+
+        private static DeviceSimulator Device(string ip, string stateFile)
+        {
+            return new DeviceSimulator(ip, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, stateFile)));
+        }
+
+        /// <summary>Waits until the output or field reads the value; fails with what it read.</summary>
+        public static void Expect(string name, string signal, string value, int seconds = 90)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (Host.Get(name, signal) != value && clock.Elapsed.TotalSeconds < seconds)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal(value, Host.Get(name, signal));
+        }
+
+        /// <summary>Sends a datagram from the device's own address to the hub, as the device does unasked.</summary>
+        public static void SendFrom(string ip, string json)
+        {
+            using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                socket.Bind(new IPEndPoint(IPAddress.Parse(ip), 0));
+                socket.SendTo(Encoding.ASCII.GetBytes(json), new IPEndPoint(IPAddress.Loopback, 45));
+            }
         }
     }
 }

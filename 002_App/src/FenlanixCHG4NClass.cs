@@ -137,6 +137,7 @@ namespace WelnoVan
             if (e.IPAddress.Equals(gsIPAddress))
             {
                 string sData = e.Message;
+                gsReceiveBuffer = sData;
                 if (gnSendDataCounter > 0)
                 {
                     nCommunicating = 1;
@@ -171,8 +172,8 @@ namespace WelnoVan
                                 }
                                 else if ((int)jObj["osc"]["error"][0]["device"]["name"][0] == 404)
                                 {
-                                    gsDeviceIdentityProduct = "";
-                                    CustomSocketDeviceIdentityProduct(this, new EventArgs());
+                                    gsDeviceName = "";
+                                    CustomSocketDeviceName(this, new EventArgs());
                                 }
                                 else
                                 {
@@ -267,7 +268,7 @@ namespace WelnoVan
                             {
                                 if ((int)jObj["osc"]["error"][0]["bays"]["active"][0] == 310)
                                 {
-                                    SendData(cmdSubBaysDeviceType);
+                                    SendData(cmdSubBaysActive);
                                 }
                                 else if ((int)jObj["osc"]["error"][0]["bays"]["active"][0] == 404)
                                 {
@@ -275,7 +276,7 @@ namespace WelnoVan
                                     gnBaysActive[1] = 0;
                                     gnBaysActive[2] = 0;
                                     gnBaysActive[3] = 0;
-                                    CustomSocketBaysDeviceType(this, new EventArgs());
+                                    CustomSocketBaysActive(this, new EventArgs());
                                 }
                                 else
                                 {
@@ -287,7 +288,7 @@ namespace WelnoVan
                             {
                                 if ((int)jObj["osc"]["error"][0]["bays"]["identify"][0] == 310)
                                 {
-                                    SendData(cmdSubBaysDeviceType);
+                                    SendData(cmdSubBaysIdentify);
                                 }
                                 else if ((int)jObj["osc"]["error"][0]["bays"]["identify"][0] == 404)
                                 {
@@ -295,7 +296,7 @@ namespace WelnoVan
                                     gnBaysIdentify[1] = 0;
                                     gnBaysIdentify[2] = 0;
                                     gnBaysIdentify[3] = 0;
-                                    CustomSocketBaysDeviceType(this, new EventArgs());
+                                    CustomSocketBaysIdentify(this, new EventArgs());
                                 }
                                 else
                                 {

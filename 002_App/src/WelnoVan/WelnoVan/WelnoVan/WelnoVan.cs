@@ -106,9 +106,9 @@ namespace WelnoVan
                 if (rxSize > 0)
                 {
                     Array.Copy(udpReceive.IncomingDataBuffer, rxBytes, rxSize);
-                    string s = System.Text.Encoding.ASCII.GetString(rxBytes, 0, (rxSize - 1));
+                    string s = System.Text.Encoding.ASCII.GetString(rxBytes, 0, rxSize);
 
-                    gsReceiveBuffer = s.TrimStart('{').TrimEnd('}');                  
+                    gsReceiveBuffer = s;                  
                     gsIPAddress = IPAddress.Parse(udpReceive.IPAddressLastMessageReceivedFrom);
                     if(gsReceiveBuffer != null)
                     {
@@ -120,7 +120,7 @@ namespace WelnoVan
                                     this.publisherCHG4N.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
                                 case 2:
-                                    this.publisherMCR.RaiseEvent(gsReceiveBuffer+"}", gsIPAddress);
+                                    this.publisherMCR.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
                                 case 3:
                                     this.publisherSLDW.RaiseEvent(gsReceiveBuffer, gsIPAddress);
