@@ -15,13 +15,16 @@ namespace Tests
     public static class Rig
     {
         public const string Charger = "127.0.0.2";
+        public const string Rack = "127.0.0.3";
         public static readonly DeviceSimulator ChargerDevice = Device(Charger, "charger.json");
+        public static readonly DeviceSimulator RackDevice = Device(Rack, "rack-receiver.json");
         public static readonly Example.Host Host = Start();
 
         private static Example.Host Start()
         {
             Example.Host host = new Example.Host();
             host.Start("FENLANIXCHG4N_2_02_00", Charger);
+            host.Start("WELBELIO", Rack);
             host.Connect();
             return host;
         }
@@ -40,6 +43,14 @@ namespace Tests
                 Thread.Sleep(100);
             }
             Assert.Equal(value, Host.Get(name, signal));
+        }
+
+        /// <summary>Pushes and releases a digital input, then waits until the output reads the value.</summary>
+        public static void Pulse(string name, string input, string output, string value)
+        {
+            Host.Command(name + " " + input + " 1");
+            Host.Command(name + " " + input + " 0");
+            Expect(name, output, value);
         }
 
         /// <summary>Sends a datagram from the device's own address to the hub, as the device does unasked.</summary>

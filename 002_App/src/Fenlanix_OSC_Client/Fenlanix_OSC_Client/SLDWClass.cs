@@ -187,6 +187,7 @@ namespace WelnoVan
             if (e.IPAddress.Equals(gsIPAddress))
             {
                 string sData = e.Message;
+                gsReceiveBuffer = sData;
                 if (gnSendDataCounter > 0)
                 {
                     nCommunicating = 1;
