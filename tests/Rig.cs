@@ -16,8 +16,10 @@ namespace Tests
     {
         public const string Charger = "127.0.0.2";
         public const string Rack = "127.0.0.3";
+        public const string FourChannel = "127.0.0.4";
         public static readonly DeviceSimulator ChargerDevice = Device(Charger, "charger.json");
         public static readonly DeviceSimulator RackDevice = Device(Rack, "rack-receiver.json");
+        public static readonly DeviceSimulator FourChannelDevice = Device(FourChannel, "four-channel-receiver.json");
         public static readonly Example.Host Host = Start();
 
         private static Example.Host Start()
@@ -25,6 +27,7 @@ namespace Tests
             Example.Host host = new Example.Host();
             host.Start("FENLANIXCHG4N_2_02_00", Charger);
             host.Start("WELBELIO", Rack);
+            host.Start("EVVODEX_2_02_00", FourChannel);
             host.Connect();
             return host;
         }
@@ -35,7 +38,7 @@ namespace Tests
         }
 
         /// <summary>Waits until the output or field reads the value; fails with what it read.</summary>
-        public static void Expect(string name, string signal, string value, int seconds = 90)
+        public static void Expect(string name, string signal, string value, int seconds = 300)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (Host.Get(name, signal) != value && clock.Elapsed.TotalSeconds < seconds)

@@ -595,20 +595,20 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx1"]["signal"] != null)
+							else if (o["osc"]["error"][0]["rx1"]["rf_quality"] != null)
 							{
-								if ((int)o["osc"]["error"][0]["rx1"]["signal"][0] == 310)
+								if ((int)o["osc"]["error"][0]["rx1"]["rf_quality"][0] == 310)
 								{
 									this.SendData(cmdSubRX1RFSignal);
 								}
-								else if ((int)o["osc"]["error"][0]["rx1"]["signal"][0] == 404)
+								else if ((int)o["osc"]["error"][0]["rx1"]["rf_quality"][0] == 404)
 								{
 									gnRXRFSignal[0] = 0;
 									this.customSocketRX1RFSignalHandler(this, new EventArgs());
 								}
 								else
 								{
-									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx1"]["signal"][0]) + "rx1 signal";
+									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx1"]["rf_quality"][0]) + "rx1 signal";
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
@@ -742,20 +742,20 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx2"]["signal"] != null)
+							else if (o["osc"]["error"][0]["rx2"]["rf_quality"] != null)
 							{
-								if ((int)o["osc"]["error"][0]["rx2"]["signal"][0] == 310)
+								if ((int)o["osc"]["error"][0]["rx2"]["rf_quality"][0] == 310)
 								{
 									this.SendData(cmdSubRX2RFSignal);
 								}
-								else if ((int)o["osc"]["error"][0]["rx2"]["signal"][0] == 404)
+								else if ((int)o["osc"]["error"][0]["rx2"]["rf_quality"][0] == 404)
 								{
 									gnRXRFSignal[1] = 0;
 									this.customSocketRX2RFSignalHandler(this, new EventArgs());
 								}
 								else
 								{
-									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx2"]["signal"][0]) + "rx2 signal";
+									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx2"]["rf_quality"][0]) + "rx2 signal";
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
@@ -889,20 +889,20 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx3"]["signal"] != null)
+							else if (o["osc"]["error"][0]["rx3"]["rf_quality"] != null)
 							{
-								if ((int)o["osc"]["error"][0]["rx3"]["signal"][0] == 310)
+								if ((int)o["osc"]["error"][0]["rx3"]["rf_quality"][0] == 310)
 								{
 									this.SendData(cmdSubRX3RFSignal);
 								}
-								else if ((int)o["osc"]["error"][0]["rx3"]["signal"][0] == 404)
+								else if ((int)o["osc"]["error"][0]["rx3"]["rf_quality"][0] == 404)
 								{
 									gnRXRFSignal[2] = 0;
 									this.customSocketRX3RFSignalHandler(this, new EventArgs());
 								}
 								else
 								{
-									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx3"]["signal"][0]) + "rx3 signal";
+									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx3"]["rf_quality"][0]) + "rx3 signal";
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
@@ -1036,20 +1036,20 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx4"]["signal"] != null)
+							else if (o["osc"]["error"][0]["rx4"]["rf_quality"] != null)
 							{
-								if ((int)o["osc"]["error"][0]["rx4"]["signal"][0] == 310)
+								if ((int)o["osc"]["error"][0]["rx4"]["rf_quality"][0] == 310)
 								{
 									this.SendData(cmdSubRX4RFSignal);
 								}
-								else if ((int)o["osc"]["error"][0]["rx4"]["signal"][0] == 404)
+								else if ((int)o["osc"]["error"][0]["rx4"]["rf_quality"][0] == 404)
 								{
 									gnRXRFSignal[3] = 0;
 									this.customSocketRX4RFSignalHandler(this, new EventArgs());
 								}
 								else
 								{
-									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx4"]["signal"][0]) + "rx4 signal";
+									OSCError = Convert.ToString((int)o["osc"]["error"][0]["rx4"]["rf_quality"][0]) + "rx4 signal";
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
@@ -1141,7 +1141,7 @@ namespace WelnoVan
 						}
 						#endregion
 						#region MATES
-						else if (o["osc"]["error"][0]["mates"]["tx1"] != null)
+						else if (o["osc"]["error"][0]["mates"]?["tx1"] != null)
 						{
 							if (o["osc"]["error"][0]["mates"]["tx1"]["active"] != null)
 							{
@@ -1263,13 +1263,13 @@ namespace WelnoVan
 								}
 							}
 						}
-						else if (o["osc"]["error"][0]["mates"]["tx2"] != null)
+						else if (o["osc"]["error"][0]["mates"]?["tx2"] != null)
 						{
 							if (o["osc"]["error"][0]["mates"]["tx2"]["active"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["active"][0] == 310)
 								{
-									this.SendData(cmdSubTX1Active);
+									this.SendData(cmdSubTX2Active);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["active"][0] == 404)
 								{
@@ -1303,7 +1303,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["device_type"][0] == 310)
 								{
-									this.SendData(cmdSubTX1DeviceType);
+									this.SendData(cmdSubTX2DeviceType);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["device_type"][0] == 404)
 								{
@@ -1320,7 +1320,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_gauge"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatGauge);
+									this.SendData(cmdSubTX2BatGauge);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_gauge"][0] == 404)
 								{
@@ -1337,7 +1337,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_lifetime"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatLifetime);
+									this.SendData(cmdSubTX2BatLifetime);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_lifetime"][0] == 404)
 								{
@@ -1354,7 +1354,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_bars"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatBars);
+									this.SendData(cmdSubTX2BatBars);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["bat_bars"][0] == 404)
 								{
@@ -1371,7 +1371,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx2"]["agc"][0] == 310)
 								{
-									this.SendData(cmdSubTX1AGC);
+									this.SendData(cmdSubTX2AGC);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx2"]["agc"][0] == 404)
 								{
@@ -1385,13 +1385,13 @@ namespace WelnoVan
 								}
 							}
 						}
-						else if (o["osc"]["error"][0]["mates"]["tx3"] != null)
+						else if (o["osc"]["error"][0]["mates"]?["tx3"] != null)
 						{
 							if (o["osc"]["error"][0]["mates"]["tx3"]["active"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["active"][0] == 310)
 								{
-									this.SendData(cmdSubTX1Active);
+									this.SendData(cmdSubTX3Active);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["active"][0] == 404)
 								{
@@ -1425,7 +1425,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["device_type"][0] == 310)
 								{
-									this.SendData(cmdSubTX1DeviceType);
+									this.SendData(cmdSubTX3DeviceType);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["device_type"][0] == 404)
 								{
@@ -1442,7 +1442,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_gauge"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatGauge);
+									this.SendData(cmdSubTX3BatGauge);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_gauge"][0] == 404)
 								{
@@ -1459,7 +1459,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_lifetime"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatLifetime);
+									this.SendData(cmdSubTX3BatLifetime);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_lifetime"][0] == 404)
 								{
@@ -1476,7 +1476,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_bars"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatBars);
+									this.SendData(cmdSubTX3BatBars);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["bat_bars"][0] == 404)
 								{
@@ -1493,7 +1493,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx3"]["agc"][0] == 310)
 								{
-									this.SendData(cmdSubTX1AGC);
+									this.SendData(cmdSubTX3AGC);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx3"]["agc"][0] == 404)
 								{
@@ -1507,13 +1507,13 @@ namespace WelnoVan
 								}
 							}
 						}
-						else if (o["osc"]["error"][0]["mates"]["tx4"] != null)
+						else if (o["osc"]["error"][0]["mates"]?["tx4"] != null)
 						{
 							if (o["osc"]["error"][0]["mates"]["tx4"]["active"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["active"][0] == 310)
 								{
-									this.SendData(cmdSubTX1Active);
+									this.SendData(cmdSubTX4Active);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["active"][0] == 404)
 								{
@@ -1547,7 +1547,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["device_type"][0] == 310)
 								{
-									this.SendData(cmdSubTX1DeviceType);
+									this.SendData(cmdSubTX4DeviceType);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["device_type"][0] == 404)
 								{
@@ -1564,7 +1564,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_gauge"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatGauge);
+									this.SendData(cmdSubTX4BatGauge);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_gauge"][0] == 404)
 								{
@@ -1581,7 +1581,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_lifetime"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatLifetime);
+									this.SendData(cmdSubTX4BatLifetime);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_lifetime"][0] == 404)
 								{
@@ -1598,7 +1598,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_bars"][0] == 310)
 								{
-									this.SendData(cmdSubTX1BatBars);
+									this.SendData(cmdSubTX4BatBars);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["bat_bars"][0] == 404)
 								{
@@ -1615,7 +1615,7 @@ namespace WelnoVan
 							{
 								if ((int)o["osc"]["error"][0]["mates"]["tx4"]["agc"][0] == 310)
 								{
-									this.SendData(cmdSubTX1AGC);
+									this.SendData(cmdSubTX4AGC);
 								}
 								else if ((int)o["osc"]["error"][0]["mates"]["tx4"]["agc"][0] == 404)
 								{

@@ -648,25 +648,25 @@ namespace WelnoVan
                         case 1:
                             {
                                 SendData(cmdSubRX1LevelDb);
-                                gnRXLeveldBTracking[nChannel] = true;
+                                gnRXLeveldBTracking[nChannel - 1] = true;
                             }
                             break;
                         case 2:
                             {
                                 SendData(cmdSubRX2LevelDb);
-                                gnRXLeveldBTracking[nChannel] = true;
+                                gnRXLeveldBTracking[nChannel - 1] = true;
                             }
                             break;
                         case 3:
                             {
                                 SendData(cmdSubRX3LevelDb);
-                                gnRXLeveldBTracking[nChannel] = true;
+                                gnRXLeveldBTracking[nChannel - 1] = true;
                             }
                             break;
                         case 4:
                             {
                                 SendData(cmdSubRX4LevelDb);
-                                gnRXLeveldBTracking[nChannel] = true;
+                                gnRXLeveldBTracking[nChannel - 1] = true;
                             }
                             break;
                         case 5:
@@ -684,25 +684,25 @@ namespace WelnoVan
                         case 1:
                             {
                                 SendData(cmdSubRX1LevelDbDisable);
-                                gnRXLeveldBTracking[nChannel] = false;
+                                gnRXLeveldBTracking[nChannel - 1] = false;
                             }
                             break;
                         case 2:
                             {
                                 SendData(cmdSubRX2LevelDbDisable);
-                                gnRXLeveldBTracking[nChannel] = false;
+                                gnRXLeveldBTracking[nChannel - 1] = false;
                             }
                             break;
                         case 3:
                             {
                                 SendData(cmdSubRX3LevelDbDisable);
-                                gnRXLeveldBTracking[nChannel] = false;
+                                gnRXLeveldBTracking[nChannel - 1] = false;
                             }
                             break;
                         case 4:
                             {
                                 SendData(cmdSubRX4LevelDbDisable);
-                                gnRXLeveldBTracking[nChannel] = false;
+                                gnRXLeveldBTracking[nChannel - 1] = false;
                             }
                             break;
                         case 5:
@@ -733,25 +733,25 @@ namespace WelnoVan
                         case 1:
                             {
                                 SendData(cmdSubTX1BatLifetime);
-                                gnRXBatLifetimeTracking[nChannel] = true;
+                                gnRXBatLifetimeTracking[nChannel - 1] = true;
                             }
                             break;
                         case 2:
                             {
                                 SendData(cmdSubTX2BatLifetime);
-                                gnRXBatLifetimeTracking[nChannel] = true;
+                                gnRXBatLifetimeTracking[nChannel - 1] = true;
                             }
                             break;
                         case 3:
                             {
                                 SendData(cmdSubTX3BatLifetime);
-                                gnRXBatLifetimeTracking[nChannel] = true;
+                                gnRXBatLifetimeTracking[nChannel - 1] = true;
                             }
                             break;
                         case 4:
                             {
                                 SendData(cmdSubTX4BatLifetime);
-                                gnRXBatLifetimeTracking[nChannel] = true;
+                                gnRXBatLifetimeTracking[nChannel - 1] = true;
                             }
                             break;
                     }
@@ -763,25 +763,25 @@ namespace WelnoVan
                         case 1:
                             {
                                 SendData(cmdSubTX1BatLifetimeDisable);
-                                gnRXBatLifetimeTracking[nChannel] = false;
+                                gnRXBatLifetimeTracking[nChannel - 1] = false;
                             }
                             break;
                         case 2:
                             {
                                 SendData(cmdSubTX2BatLifetimeDisable);
-                                gnRXBatLifetimeTracking[nChannel] = false;
+                                gnRXBatLifetimeTracking[nChannel - 1] = false;
                             }
                             break;
                         case 3:
                             {
                                 SendData(cmdSubTX3BatLifetimeDisable);
-                                gnRXBatLifetimeTracking[nChannel] = false;
+                                gnRXBatLifetimeTracking[nChannel - 1] = false;
                             }
                             break;
                         case 4:
                             {
                                 SendData(cmdSubTX4BatLifetimeDisable);
-                                gnRXBatLifetimeTracking[nChannel] = false;
+                                gnRXBatLifetimeTracking[nChannel - 1] = false;
                             }
                             break;
                     }

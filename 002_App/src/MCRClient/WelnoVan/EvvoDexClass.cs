@@ -59,7 +59,7 @@ namespace WelnoVan
         private string cmdSubTX1DeviceType = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""device_type"":null}}}]}}}";
         private string cmdSubTX1BatGauge = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""bat_gauge"":null}}}]}}}";
         private string cmdSubTX1BatLifetime = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""bat_lifetime"":null}}}]}}}";
-        private string cmdSubTX1BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancle"":true},""mates"":{""tx1"":{""bat_lifetime"":null}}}]}}}";
+        private string cmdSubTX1BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""mates"":{""tx1"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX1BatBars = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""bat_bars"":null}}}]}}}";
         private string cmdSubTX1AGC = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""agc"":null}}}]}}}";
 
@@ -92,7 +92,7 @@ namespace WelnoVan
         private string cmdSubTX2DeviceType = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx2"":{""device_type"":null}}}]}}}";
         private string cmdSubTX2BatGauge = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx2"":{""bat_gauge"":null}}}]}}}";
         private string cmdSubTX2BatLifetime = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx2"":{""bat_lifetime"":null}}}]}}}";
-        private string cmdSubTX2BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancle"":true},""mates"":{""tx2"":{""bat_lifetime"":null}}}]}}}";
+        private string cmdSubTX2BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""mates"":{""tx2"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX2BatBars = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx2"":{""bat_bars"":null}}}]}}}";
         private string cmdSubTX2AGC = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx2"":{""agc"":null}}}]}}}";
 
@@ -125,7 +125,7 @@ namespace WelnoVan
         private string cmdSubTX3DeviceType = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx3"":{""device_type"":null}}}]}}}";
         private string cmdSubTX3BatGauge = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx3"":{""bat_gauge"":null}}}]}}}";
         private string cmdSubTX3BatLifetime = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx3"":{""bat_lifetime"":null}}}]}}}";
-        private string cmdSubTX3BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancle"":true},""mates"":{""tx3"":{""bat_lifetime"":null}}}]}}}";
+        private string cmdSubTX3BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""mates"":{""tx3"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX3BatBars = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx3"":{""bat_bars"":null}}}]}}}";
         private string cmdSubTX3AGC = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx3"":{""agc"":null}}}]}}}";
 
@@ -158,7 +158,7 @@ namespace WelnoVan
         private string cmdSubTX4DeviceType = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx4"":{""device_type"":null}}}]}}}";
         private string cmdSubTX4BatGauge = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx4"":{""bat_gauge"":null}}}]}}}";
         private string cmdSubTX4BatLifetime = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx4"":{""bat_lifetime"":null}}}]}}}";
-        private string cmdSubTX4BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancle"":true},""mates"":{""tx4"":{""bat_lifetime"":null}}}]}}}";
+        private string cmdSubTX4BatLifetimeDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""mates"":{""tx4"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX4BatBars = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx4"":{""bat_bars"":null}}}]}}}";
         private string cmdSubTX4AGC = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx4"":{""agc"":null}}}]}}}";
         #endregion
@@ -252,6 +252,7 @@ namespace WelnoVan
             if (e.IPAddress.Equals(gsIPAddress))
             {
                 var ReceivedData = e.Message;
+                gsReceiveBuffer = ReceivedData;
 
                 if (gnSendDataCounter > 0)
                 {

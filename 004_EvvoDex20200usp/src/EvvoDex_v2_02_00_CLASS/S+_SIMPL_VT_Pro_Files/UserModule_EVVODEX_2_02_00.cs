@@ -1,4 +1,5 @@
 using System;
+using Crestron.SimplSharp;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 
@@ -6,6 +7,199 @@ namespace UserModule_EVVODEX_2_02_00
 {
     public partial class UserModuleClass_EVVODEX_2_02_00 : Crestron.Logos.SplusObjects.SplusObject
     {
+        static CCriticalSection g_criticalSection = new CCriticalSection();
+        
+        
+        
+        private const uint TX4_AGC__AnalogSerialOutput__ = 54;
+        private const uint PASS_THRU_OUT__AnalogSerialOutput__ = 55;
+        private const uint RX1_EQ_LEVEL_FB__AnalogSerialOutput__ = 56;
+        private const uint RX2_EQ_LEVEL_FB__AnalogSerialOutput__ = 63;
+        private const uint RX3_EQ_LEVEL_FB__AnalogSerialOutput__ = 70;
+        private const uint RX4_EQ_LEVEL_FB__AnalogSerialOutput__ = 77;
+        
+        Crestron.Logos.SplusObjects.DigitalInput SUBSCRIBE;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_IDENTIFY;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_PAIR;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_MUTE_STATE_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_MUTE_STATE_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_MUTE_STATE_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LOW_CUT_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LOW_CUT_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LOW_CUT_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LED_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LED_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_LED_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_AUDIO_LEVEL_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX1_BATTERY_LIFETIME_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_IDENTIFY;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_PAIR;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_MUTE_STATE_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_MUTE_STATE_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_MUTE_STATE_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LOW_CUT_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LOW_CUT_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LOW_CUT_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LED_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LED_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_LED_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_AUDIO_LEVEL_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX2_BATTERY_LIFETIME_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_IDENTIFY;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_PAIR;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_MUTE_STATE_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_MUTE_STATE_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_MUTE_STATE_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LOW_CUT_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LOW_CUT_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LOW_CUT_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LED_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LED_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_LED_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_AUDIO_LEVEL_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX3_BATTERY_LIFETIME_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_IDENTIFY;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_PAIR;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_MUTE_STATE_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_MUTE_STATE_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_MUTE_STATE_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LOW_CUT_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LOW_CUT_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LOW_CUT_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LED_ON;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LED_OFF;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_LED_TOGGLE;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_AUDIO_LEVEL_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput RX4_BATTERY_LIFETIME_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalInput MIXER_AUDIO_LEVEL_TRACKING;
+        Crestron.Logos.SplusObjects.DigitalOutput ISCOMMUNICATING;
+        Crestron.Logos.SplusObjects.DigitalOutput DEVICE_VISUAL;
+        Crestron.Logos.SplusObjects.DigitalOutput MIXER_AUDIO_LEVEL_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_IDENTIFY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_PAIR_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_MUTE_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_LED_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_MUTE_MODE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_LOWCUT;
+        Crestron.Logos.SplusObjects.DigitalOutput TX1_ACTIVE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_AUDIO_LEVEL_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX1_BATTERY_LIFETIME_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_IDENTIFY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_PAIR_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_MUTE_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_LED_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_MUTE_MODE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_LOWCUT;
+        Crestron.Logos.SplusObjects.DigitalOutput TX2_ACTIVE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_AUDIO_LEVEL_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX2_BATTERY_LIFETIME_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_IDENTIFY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_PAIR_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_MUTE_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_LED_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_MUTE_MODE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_LOWCUT;
+        Crestron.Logos.SplusObjects.DigitalOutput TX3_ACTIVE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_AUDIO_LEVEL_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX3_BATTERY_LIFETIME_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_IDENTIFY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_PAIR_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_MUTE_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_LED_STATE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_MUTE_MODE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_LOWCUT;
+        Crestron.Logos.SplusObjects.DigitalOutput TX4_ACTIVE;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_AUDIO_LEVEL_TRACKING_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput RX4_BATTERY_LIFETIME_TRACKING_FB;
+        Crestron.Logos.SplusObjects.AnalogInput BRIGHTNESS;
+        Crestron.Logos.SplusObjects.AnalogInput RX1_AUDIO_EQU_PRESET;
+        Crestron.Logos.SplusObjects.AnalogInput RX2_AUDIO_EQU_PRESET;
+        Crestron.Logos.SplusObjects.AnalogInput RX3_AUDIO_EQU_PRESET;
+        Crestron.Logos.SplusObjects.AnalogInput RX4_AUDIO_EQU_PRESET;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogInput> RX1_EQ_LEVEL;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogInput> RX2_EQ_LEVEL;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogInput> RX3_EQ_LEVEL;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogInput> RX4_EQ_LEVEL;
+        Crestron.Logos.SplusObjects.AnalogOutput MIXER_LEVEL_OUT_DB;
+        Crestron.Logos.SplusObjects.AnalogOutput DEVICE_PORTS;
+        Crestron.Logos.SplusObjects.AnalogOutput BRIGHTNESS_FB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX1_AUDIO_LEVELDB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX1_AUDIO_EQU_PRESET_FB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX1_RF_QUALITY;
+        Crestron.Logos.SplusObjects.AnalogOutput TX1_BATTERY_BARS;
+        Crestron.Logos.SplusObjects.AnalogOutput TX1_BATTERY_GAUGE;
+        Crestron.Logos.SplusObjects.AnalogOutput TX1_BATTERY_LIFETIME;
+        Crestron.Logos.SplusObjects.AnalogOutput TX1_DEVICE_TYPE;
+        Crestron.Logos.SplusObjects.AnalogOutput RX2_AUDIO_LEVELDB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX2_AUDIO_EQU_PRESET_FB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX2_RF_QUALITY;
+        Crestron.Logos.SplusObjects.AnalogOutput TX2_BATTERY_BARS;
+        Crestron.Logos.SplusObjects.AnalogOutput TX2_BATTERY_GAUGE;
+        Crestron.Logos.SplusObjects.AnalogOutput TX2_BATTERY_LIFETIME;
+        Crestron.Logos.SplusObjects.AnalogOutput TX2_DEVICE_TYPE;
+        Crestron.Logos.SplusObjects.AnalogOutput RX3_AUDIO_LEVELDB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX3_AUDIO_EQU_PRESET_FB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX3_RF_QUALITY;
+        Crestron.Logos.SplusObjects.AnalogOutput TX3_BATTERY_BARS;
+        Crestron.Logos.SplusObjects.AnalogOutput TX3_BATTERY_GAUGE;
+        Crestron.Logos.SplusObjects.AnalogOutput TX3_BATTERY_LIFETIME;
+        Crestron.Logos.SplusObjects.AnalogOutput TX3_DEVICE_TYPE;
+        Crestron.Logos.SplusObjects.AnalogOutput RX4_AUDIO_LEVELDB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX4_AUDIO_EQU_PRESET_FB;
+        Crestron.Logos.SplusObjects.AnalogOutput RX4_RF_QUALITY;
+        Crestron.Logos.SplusObjects.AnalogOutput TX4_BATTERY_BARS;
+        Crestron.Logos.SplusObjects.AnalogOutput TX4_BATTERY_GAUGE;
+        Crestron.Logos.SplusObjects.AnalogOutput TX4_BATTERY_LIFETIME;
+        Crestron.Logos.SplusObjects.AnalogOutput TX4_DEVICE_TYPE;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> RX1_EQ_LEVEL_FB;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> RX2_EQ_LEVEL_FB;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> RX3_EQ_LEVEL_FB;
+        InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> RX4_EQ_LEVEL_FB;
+        Crestron.Logos.SplusObjects.StringInput PASS_THRU_IN;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_NAME;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_LOCATION;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_POSITION;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_IDENTITY_PRODUCT;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_SERIAL_NUMBER;
+        Crestron.Logos.SplusObjects.StringOutput DEVICE_FIRMWARE;
+        Crestron.Logos.SplusObjects.StringOutput WARNINGS;
+        Crestron.Logos.SplusObjects.StringOutput ERRORS;
+        Crestron.Logos.SplusObjects.StringOutput RX1_NAME;
+        Crestron.Logos.SplusObjects.StringOutput RX1_STATE;
+        Crestron.Logos.SplusObjects.StringOutput RX1_WARNINGS;
+        Crestron.Logos.SplusObjects.StringOutput TX1_AGC;
+        Crestron.Logos.SplusObjects.StringOutput RX2_NAME;
+        Crestron.Logos.SplusObjects.StringOutput RX2_STATE;
+        Crestron.Logos.SplusObjects.StringOutput RX2_WARNINGS;
+        Crestron.Logos.SplusObjects.StringOutput TX2_AGC;
+        Crestron.Logos.SplusObjects.StringOutput RX3_NAME;
+        Crestron.Logos.SplusObjects.StringOutput RX3_STATE;
+        Crestron.Logos.SplusObjects.StringOutput RX3_WARNINGS;
+        Crestron.Logos.SplusObjects.StringOutput TX3_AGC;
+        Crestron.Logos.SplusObjects.StringOutput RX4_NAME;
+        Crestron.Logos.SplusObjects.StringOutput RX4_STATE;
+        Crestron.Logos.SplusObjects.StringOutput RX4_WARNINGS;
+        Crestron.Logos.SplusObjects.StringOutput TX4_AGC;
+        Crestron.Logos.SplusObjects.StringOutput PASS_THRU_OUT;
+        StringParameter IPADDRESS;
+        CrestronString GSRECEIVEBUFFER;
+        ushort GNPROCESSBUFFER = 0;
+        CrestronString GSSENDBUFFER;
+        WelnoVan.EvvoDexClass MCRFENLANIX;
+        
+        [SplusStructAttribute(-1, true, false)]
+        public class SplusNVRAM : SplusStructureBase
+        {
+        
+            public SplusNVRAM( SplusObject __caller__ ) : base( __caller__ ) { }
+            
+            
+        }
+        
+        SplusNVRAM _SplusNVRAM = null;
+        
+        public UserModuleClass_EVVODEX_2_02_00 ( string InstanceName, string ReferenceID, Crestron.Logos.SplusObjects.CrestronStringEncoding nEncodingType ) : base( InstanceName, ReferenceID, nEncodingType ) {}
+        
         private void INIT(Crestron.Logos.SplusObjects.SplusExecutionContext __context__)
         {
             __context__.SourceCodeLine = 233;
@@ -372,6 +566,838 @@ private object RX1_MUTE_STATE_OFF_OnPush_6 ( Object __EventInfo__ )
         finally { ObjectFinallyHandler( __SignalEventArg__ ); }
         return this;
         
+    }
+    
+private object RX1_MUTE_STATE_TOGGLE_OnPush_7(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 391;
+                if (Functions.TestForTrue  ( ( RX1_MUTE_STATE  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 391;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 1 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 392;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 1 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LOW_CUT_ON_OnPush_8(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 395;
+                MCRFENLANIX.SetAudioLowCutSwitch((short)( 1 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LOW_CUT_OFF_OnPush_9(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 396;
+                MCRFENLANIX.SetAudioLowCutSwitch((short)( 1 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LOW_CUT_TOGGLE_OnPush_10(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 399;
+                if (Functions.TestForTrue  ( ( RX1_LOWCUT  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 399;
+                    MCRFENLANIX.SetAudioLowCutSwitch((short)( 1 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 400;
+                    MCRFENLANIX.SetAudioLowCutSwitch((short)( 1 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LED_ON_OnPush_11(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 403;
+                MCRFENLANIX.SetLEDSwitch((short)( 1 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LED_OFF_OnPush_12(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 404;
+                MCRFENLANIX.SetLEDSwitch((short)( 1 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_LED_TOGGLE_OnPush_13(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 407;
+                if (Functions.TestForTrue  ( ( RX1_LED_STATE  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 407;
+                    MCRFENLANIX.SetLEDSwitch((short)( 1 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 408;
+                    MCRFENLANIX.SetLEDSwitch((short)( 1 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_AUDIO_EQU_PRESET_OnChange_14(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+           __context__.SourceCodeLine = 413;
+           if (Functions.TestForTrue(Functions.BoolToInt( ( Functions.TestForTrue(Functions.BoolToInt (RX1_AUDIO_EQU_PRESET  .UshortValue >= 0 )) ) && ( Functions.TestForTrue(Functions.BoolToInt (RX1_AUDIO_EQU_PRESET  .UshortValue <= 6 )) )) ) ) 
+           { 
+               __context__.SourceCodeLine = 413;
+               MCRFENLANIX.SetRXEqu((short)( 1 ), (short)( RX1_AUDIO_EQU_PRESET  .ShortValue )); 
+               
+           }
+           
+           else { __context__.SourceCodeLine = 414;
+           if (Functions.TestForTrue(Functions.BoolToInt (RX1_AUDIO_EQU_PRESET  .UshortValue > 6 ))) 
+               { 
+               __context__.SourceCodeLine = 414;
+               MCRFENLANIX.SetRXEqu((short)( 1 ), (short)( 6 )); 
+               }
+           
+           else { __context__.SourceCodeLine = 415;
+           if (Functions.TestForTrue(Functions.BoolToInt (RX1_AUDIO_EQU_PRESET  .UshortValue < 0 ))) 
+               { 
+               __context__.SourceCodeLine = 415;
+               MCRFENLANIX.SetRXEqu((short)( 1 ), (short)( 0 )); 
+               }
+           
+           else 
+               {
+               __context__.SourceCodeLine = 416;
+               MCRFENLANIX.SetRXEqu((short)( 1 ), (short)( 0 )); 
+               } } }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_EQ_LEVEL_OnChange_15(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                ushort __4RX1_EQU_LEVEL_Index__ = 0;
+           
+           __context__.SourceCodeLine = 422;
+           __4RX1_EQU_LEVEL_Index__ = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ;
+           __context__.SourceCodeLine = 423;
+           MCRFENLANIX.SetRX1AudioEQLevel((short)( __4RX1_EQU_LEVEL_Index__ ), (short)( RX1_EQ_LEVEL [ __4RX1_EQU_LEVEL_Index__]  .ShortValue )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_AUDIO_LEVEL_TRACKING_OnPush_16(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 426;
+                MCRFENLANIX.SetAudioLevelTracking((short)( 1 ), (short)( 1 )); 
+                __context__.SourceCodeLine = 426;
+                RX1_AUDIO_LEVEL_TRACKING_FB.Value = (ushort) ( 1 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_AUDIO_LEVEL_TRACKING_OnRelease_17(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 427;
+                MCRFENLANIX.SetAudioLevelTracking((short)( 1 ), (short)( 0 )); 
+                __context__.SourceCodeLine = 427;
+                RX1_AUDIO_LEVEL_TRACKING_FB.Value = (ushort) ( 0 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_BATTERY_LIFETIME_TRACKING_OnPush_18(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 429;
+                MCRFENLANIX.SetBatLifetimeTracking((short)( 1 ), (short)( 1 )); 
+                __context__.SourceCodeLine = 429;
+                RX1_BATTERY_LIFETIME_TRACKING_FB.Value = (ushort) ( 1 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX1_BATTERY_LIFETIME_TRACKING_OnRelease_19(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 430;
+                MCRFENLANIX.SetBatLifetimeTracking((short)( 1 ), (short)( 0 )); 
+                __context__.SourceCodeLine = 430;
+                RX1_BATTERY_LIFETIME_TRACKING_FB.Value = (ushort) ( 0 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_IDENTIFY_OnPush_20(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 439;
+                if (Functions.TestForTrue  ( ( RX2_IDENTIFY_FB  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 439;
+                    MCRFENLANIX.SetRXIdentify((short)( 2 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 440;
+                    MCRFENLANIX.SetRXIdentify((short)( 2 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_PAIR_OnPush_21(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 444;
+                if (Functions.TestForTrue  ( ( RX2_PAIR_FB  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 444;
+                    MCRFENLANIX.SetRXPair((short)( 2 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 445;
+                    MCRFENLANIX.SetRXPair((short)( 2 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_MUTE_STATE_ON_OnPush_22(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 447;
+                MCRFENLANIX.SetAudioMuteSwitch((short)( 2 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_MUTE_STATE_OFF_OnPush_23(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 448;
+                MCRFENLANIX.SetAudioMuteSwitch((short)( 2 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_MUTE_STATE_TOGGLE_OnPush_24(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 451;
+                if (Functions.TestForTrue  ( ( RX2_MUTE_STATE  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 451;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 2 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 452;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 2 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LOW_CUT_ON_OnPush_25(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 455;
+                MCRFENLANIX.SetAudioLowCutSwitch((short)( 2 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LOW_CUT_OFF_OnPush_26(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 456;
+                MCRFENLANIX.SetAudioLowCutSwitch((short)( 2 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LOW_CUT_TOGGLE_OnPush_27(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 459;
+                if (Functions.TestForTrue  ( ( RX2_LOWCUT  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 459;
+                    MCRFENLANIX.SetAudioLowCutSwitch((short)( 2 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 460;
+                    MCRFENLANIX.SetAudioLowCutSwitch((short)( 2 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LED_ON_OnPush_28(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 463;
+                MCRFENLANIX.SetLEDSwitch((short)( 2 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LED_OFF_OnPush_29(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 464;
+                MCRFENLANIX.SetLEDSwitch((short)( 2 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_LED_TOGGLE_OnPush_30(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 467;
+                if (Functions.TestForTrue  ( ( RX2_LED_STATE  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 467;
+                    MCRFENLANIX.SetLEDSwitch((short)( 2 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 468;
+                    MCRFENLANIX.SetLEDSwitch((short)( 2 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_AUDIO_EQU_PRESET_OnChange_31(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+           __context__.SourceCodeLine = 473;
+           if (Functions.TestForTrue(Functions.BoolToInt( ( Functions.TestForTrue(Functions.BoolToInt (RX2_AUDIO_EQU_PRESET  .UshortValue >= 0 )) ) && ( Functions.TestForTrue(Functions.BoolToInt (RX2_AUDIO_EQU_PRESET  .UshortValue <= 6 )) )) ) ) 
+           { 
+               __context__.SourceCodeLine = 473;
+               MCRFENLANIX.SetRXEqu((short)( 2 ), (short)( RX2_AUDIO_EQU_PRESET  .ShortValue )); 
+               
+           }
+           
+           else { __context__.SourceCodeLine = 474;
+           if (Functions.TestForTrue(Functions.BoolToInt (RX2_AUDIO_EQU_PRESET  .UshortValue > 6 ))) 
+               { 
+               __context__.SourceCodeLine = 474;
+               MCRFENLANIX.SetRXEqu((short)( 2 ), (short)( 6 )); 
+               }
+           
+           else { __context__.SourceCodeLine = 475;
+           if (Functions.TestForTrue(Functions.BoolToInt (RX2_AUDIO_EQU_PRESET  .UshortValue < 0 ))) 
+               { 
+               __context__.SourceCodeLine = 475;
+               MCRFENLANIX.SetRXEqu((short)( 2 ), (short)( 0 )); 
+               }
+           
+           else 
+               {
+               __context__.SourceCodeLine = 476;
+               MCRFENLANIX.SetRXEqu((short)( 2 ), (short)( 0 )); 
+               } } }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_EQ_LEVEL_OnChange_32(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                ushort __4RX2_EQU_LEVEL_Index__ = 0;
+           
+           __context__.SourceCodeLine = 482;
+           __4RX2_EQU_LEVEL_Index__ = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ;
+           __context__.SourceCodeLine = 483;
+           MCRFENLANIX.SetRX2AudioEQLevel((short)( __4RX2_EQU_LEVEL_Index__ ), (short)( RX2_EQ_LEVEL [ __4RX2_EQU_LEVEL_Index__]  .ShortValue )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_AUDIO_LEVEL_TRACKING_OnPush_33(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 486;
+                MCRFENLANIX.SetAudioLevelTracking((short)( 2 ), (short)( 1 )); 
+                __context__.SourceCodeLine = 486;
+                RX2_AUDIO_LEVEL_TRACKING_FB.Value = (ushort) ( 1 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_AUDIO_LEVEL_TRACKING_OnRelease_34(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 487;
+                MCRFENLANIX.SetAudioLevelTracking((short)( 2 ), (short)( 0 )); 
+                __context__.SourceCodeLine = 487;
+                RX2_AUDIO_LEVEL_TRACKING_FB.Value = (ushort) ( 0 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_BATTERY_LIFETIME_TRACKING_OnPush_35(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 489;
+                MCRFENLANIX.SetBatLifetimeTracking((short)( 2 ), (short)( 1 )); 
+                __context__.SourceCodeLine = 489;
+                RX2_BATTERY_LIFETIME_TRACKING_FB.Value = (ushort) ( 1 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX2_BATTERY_LIFETIME_TRACKING_OnRelease_36(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 490;
+                MCRFENLANIX.SetBatLifetimeTracking((short)( 2 ), (short)( 0 )); 
+                __context__.SourceCodeLine = 490;
+                RX2_BATTERY_LIFETIME_TRACKING_FB.Value = (ushort) ( 0 ) ; 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_IDENTIFY_OnPush_37(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 499;
+                if (Functions.TestForTrue  ( ( RX3_IDENTIFY_FB  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 499;
+                    MCRFENLANIX.SetRXIdentify((short)( 3 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 500;
+                    MCRFENLANIX.SetRXIdentify((short)( 3 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_PAIR_OnPush_38(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 504;
+                if (Functions.TestForTrue  ( ( RX3_PAIR_FB  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 504;
+                    MCRFENLANIX.SetRXPair((short)( 3 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 505;
+                    MCRFENLANIX.SetRXPair((short)( 3 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_MUTE_STATE_ON_OnPush_39(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 507;
+                MCRFENLANIX.SetAudioMuteSwitch((short)( 3 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_MUTE_STATE_OFF_OnPush_40(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 508;
+                MCRFENLANIX.SetAudioMuteSwitch((short)( 3 ), (short)( 0 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_MUTE_STATE_TOGGLE_OnPush_41(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 511;
+                if (Functions.TestForTrue  ( ( RX3_MUTE_STATE  .Value)  )  ) 
+                    {
+                    __context__.SourceCodeLine = 511;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 3 ), (short)( 0 )); 
+                    }
+                
+                else 
+                    {
+                    __context__.SourceCodeLine = 512;
+                    MCRFENLANIX.SetAudioMuteSwitch((short)( 3 ), (short)( 1 )); 
+                    }
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
+    }
+    
+private object RX3_LOW_CUT_ON_OnPush_42(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                __context__.SourceCodeLine = 515;
+                MCRFENLANIX.SetAudioLowCutSwitch((short)( 3 ), (short)( 1 )); 
+            }
+            catch (Exception e) { ObjectCatchHandler(e); }
+        }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        
+        return this;
     }
     
 }
