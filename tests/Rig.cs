@@ -17,6 +17,7 @@ namespace Tests
         public const string Charger = "127.0.0.2";
         public const string Rack = "127.0.0.3";
         public const string FourChannel = "127.0.0.4";
+        public const string FourChannelOverTcp = "127.0.0.8:4508";
         public static readonly DeviceSimulator ChargerDevice = Device(Charger, "charger.json");
         public static readonly DeviceSimulator RackDevice = Device(Rack, "rack-receiver.json");
         public static readonly DeviceSimulator FourChannelDevice = Device(FourChannel, "four-channel-receiver.json");
@@ -28,6 +29,7 @@ namespace Tests
             host.Start("FENLANIXCHG4N_2_02_00", Charger);
             host.Start("WELBELIO", Rack);
             host.Start("EVVODEX_2_02_00", FourChannel);
+            host.Start("EvvoDexClass", FourChannelOverTcp);
             host.Connect();
             return host;
         }

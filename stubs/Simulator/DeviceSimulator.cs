@@ -19,10 +19,13 @@ namespace Simulator
         private readonly JObject state;
         private readonly Socket udp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
         private readonly List<Subscription> subscriptions = new List<Subscription>();
+        private readonly List<Socket> tcp = new List<Socket>();
+        private readonly string address;
 
         public DeviceSimulator(string ip, string stateJson)
         {
             state = JObject.Parse(stateJson);
+            address = ip;
             udp.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             udp.Bind(new IPEndPoint(IPAddress.Parse(ip), 45));
             new Thread(ReceiveUdp) { IsBackground = true }.Start();
@@ -46,13 +49,52 @@ namespace Simulator
             }
         }
 
-        public virtual void Dispose()
+        /// <summary>Also answers on TCP &lt;ip&gt;:&lt;port&gt;, in CRLF-ended lines.</summary>
+        public void ListenTcp(int port)
+        {
+            Socket listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            listener.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            listener.Bind(new IPEndPoint(IPAddress.Parse(address), port));
+            listener.Listen(4);
+            lock (tcp)
+            {
+                tcp.Add(listener);
+            }
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Socket client = listener.Accept();
+                        lock (tcp)
+                        {
+                            tcp.Add(client);
+                        }
+                        new Thread(() => ReceiveTcp(client)) { IsBackground = true }.Start();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
         {
             udp.Close();
+            lock (tcp)
+            {
+                foreach (Socket socket in tcp)
+                {
+                    socket.Close();
+                }
+                tcp.Clear();
+            }
         }
 
         /// <summary>Answers one request from a client, through send.</summary>
-        protected void Handle(string text, string client, Action<string> send)
+        private void Handle(string text, string client, Action<string> send)
         {
             JObject request;
             try
@@ -137,6 +179,47 @@ namespace Simulator
                 }
                 EndPoint to = from;
                 Handle(Encoding.UTF8.GetString(buffer, 0, size), "udp " + from, reply => SendUdp(reply, to));
+            }
+        }
+
+        private void ReceiveTcp(Socket client)
+        {
+            string name = "tcp " + client.RemoteEndPoint;
+            byte[] buffer = new byte[65536];
+            string pending = "";
+            try
+            {
+                int size;
+                while ((size = client.Receive(buffer)) > 0)
+                {
+                    pending += Encoding.UTF8.GetString(buffer, 0, size);
+                    int end;
+                    while ((end = pending.IndexOf("\r\n", StringComparison.Ordinal)) >= 0)
+                    {
+                        Handle(pending.Substring(0, end), name, reply => Send(client, reply + "\r\n"));
+                        pending = pending.Substring(end + 2);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            lock (gate)
+            {
+                subscriptions.RemoveAll(s => s.Client == name);
+            }
+            client.Close();
+        }
+
+        private void Send(Socket client, string reply)
+        {
+            try
+            {
+                client.Send(Encoding.UTF8.GetBytes(reply));
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("tcp send failed: " + e.Message);
             }
         }
 

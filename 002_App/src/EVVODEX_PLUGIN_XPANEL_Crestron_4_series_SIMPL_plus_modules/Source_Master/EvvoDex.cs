@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
 using Crestron.SimplSharp;
+using Crestron.SimplSharp.CrestronSockets;
 
 namespace WelnoVan
 {
@@ -21,7 +22,18 @@ namespace WelnoVan
                 {
                     gnSendDataCounter++;
                     gsSendBuffer = cmd;
-                    MCRPublisher.RaiseEvent(cmd, gsIPAddress);
+                    if (client != null)
+                    {
+                        cmd = cmd + CRLF;
+                        if (SocketGetStatus == (ushort)SocketStatus.SOCKET_STATUS_CONNECTED)
+                        {
+                            client.SendData(System.Text.Encoding.ASCII.GetBytes(cmd), cmd.Length);
+                        }
+                    }
+                    else
+                    {
+                        MCRPublisher.RaiseEvent(cmd, gsIPAddress);
+                    }
                     if (gnSendDataCounter > 10)
                     {
                         nCommunicating = 0;
