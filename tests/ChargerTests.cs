@@ -10,11 +10,6 @@ namespace Tests
         private const string M = "FENLANIXCHG4N_2_02_00";
         private readonly Example.Host host = Rig.Host;
 
-        public ChargerTests()
-        {
-            host.Command(M + " SUBSCRIBE 1");
-        }
-
         [Fact]
         public void C1_SubscribeTurnsFeedbackOnAndOff()
         {
@@ -77,8 +72,7 @@ namespace Tests
         public void C6_PassThroughBothWays()
         {
             Rig.Expect(M, "ISCOMMUNICATING", "1");
-            host.Command(M + " PASS_THRU_IN {\"interface\":{\"version\":null}}");
-            Rig.Expect(M, "PASS_THRU_OUT", "{\"interface\":{\"version\":\"1.0.0\"}}");
+            Rig.Flush(M, Rig.ChargerDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
             host.Command(M + " PASS_THRU_IN {\"device\":{\"name\":\"Charger B\"}}");
             Rig.Expect(M, "DEVICE_NAME", "Charger B");
         }

@@ -12,11 +12,6 @@ namespace Tests
         private const string M = "EVVODEX_2_02_00";
         private readonly Example.Host host = Rig.Host;
 
-        public FourChannelReceiverTests()
-        {
-            host.Command(M + " SUBSCRIBE 1");
-        }
-
         [Fact]
         public void E1_SubscribeBringsFeedback()
         {
@@ -163,7 +158,7 @@ namespace Tests
                 Rig.Expect(M, "RX" + n + "_AUDIO_LEVELDB", "30");
                 host.Command(M + " RX" + n + "_AUDIO_LEVEL_TRACKING 0");
                 Rig.Expect(M, "RX" + n + "_AUDIO_LEVEL_TRACKING_FB", "0");
-                Thread.Sleep(3000);
+                Rig.Flush(M, Rig.FourChannelDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
                 Rig.FourChannelDevice.Change("{\"m\":{\"rx" + n + "\":{\"level\":40}}}");
                 Thread.Sleep(1000);
                 Assert.Equal("30", host.Get(M, "RX" + n + "_AUDIO_LEVELDB"));
@@ -206,7 +201,7 @@ namespace Tests
                 Rig.Expect(M, "TX" + n + "_BATTERY_LIFETIME", "250");
                 host.Command(M + " RX" + n + "_BATTERY_LIFETIME_TRACKING 0");
                 Rig.Expect(M, "RX" + n + "_BATTERY_LIFETIME_TRACKING_FB", "0");
-                Thread.Sleep(3000);
+                Rig.Flush(M, Rig.FourChannelDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
                 Rig.FourChannelDevice.Change("{\"mates\":{\"tx" + n + "\":{\"bat_lifetime\":200}}}");
                 Thread.Sleep(1000);
                 Assert.Equal("250", host.Get(M, "TX" + n + "_BATTERY_LIFETIME"));
@@ -227,8 +222,7 @@ namespace Tests
         public void E15_E16_PassThroughWhileCommunicating()
         {
             Rig.Expect(M, "ISCOMMUNICATING", "1");
-            host.Command(M + " PASS_THRU_IN {\"interface\":{\"version\":null}}");
-            Rig.Expect(M, "PASS_THRU_OUT", "{\"interface\":{\"version\":\"1.0.0\"}}");
+            Rig.Flush(M, Rig.FourChannelDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
         }
 
         [Fact]

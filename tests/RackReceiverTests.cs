@@ -10,11 +10,6 @@ namespace Tests
         private const string M = "WELBELIO";
         private readonly Example.Host host = Rig.Host;
 
-        public RackReceiverTests()
-        {
-            host.Command(M + " SUBSCRIBE 1");
-        }
-
         [Fact]
         public void R1_SubscribeBringsFeedback()
         {
@@ -130,7 +125,7 @@ namespace Tests
             Rig.Expect(M, "AUDIO_LEVELDB", "24");
             host.Command(M + " AUDIO_LEVEL_TRACKING 0");
             Rig.Expect(M, "AUDIO_LEVEL_TRACKING_FB", "0");
-            Thread.Sleep(3000);
+            Rig.Flush(M, Rig.RackDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
             Rig.RackDevice.Change("{\"audio\":{\"out1\":{\"level_db\":20}}}");
             Thread.Sleep(1000);
             Assert.Equal("24", host.Get(M, "AUDIO_LEVELDB"));
@@ -147,7 +142,7 @@ namespace Tests
             Rig.Expect(M, "TX1_BATTERY_LIFETIME", "290");
             host.Command(M + " BATTERY_LIFETIME_TRACKING 0");
             Rig.Expect(M, "BATTERY_LIFETIME_TRACKING_FB", "0");
-            Thread.Sleep(3000);
+            Rig.Flush(M, Rig.RackDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
             Rig.RackDevice.Change("{\"mates\":{\"tx1\":{\"bat_lifetime\":300}}}");
             Thread.Sleep(1000);
             Assert.Equal("290", host.Get(M, "TX1_BATTERY_LIFETIME"));
@@ -170,8 +165,7 @@ namespace Tests
         public void R15_PassThroughErrorsAndRebootNotice()
         {
             Rig.Expect(M, "ISCOMMUNICATING", "1");
-            host.Command(M + " PASS_THRU_IN {\"interface\":{\"version\":null}}");
-            Rig.Expect(M, "PASS_THRU_OUT", "{\"interface\":{\"version\":\"1.0.0\"}}");
+            Rig.Flush(M, Rig.RackDevice, "PASS_THRU_IN", "PASS_THRU_OUT");
             string request = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"rx2\":{\"pair\":null}}]}}}";
             host.Command(M + " PASS_THRU_IN " + request);
             Rig.Expect(M, "ERRORS", "Error #404 for command " + request);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Simulator;
@@ -13,9 +12,7 @@ namespace Tests
         [Fact]
         public void E19_ConnectsRetryingSubscribesSetsAndNoticesTheDeviceGoing()
         {
-            List<string> reported = new List<string>();
             Example.Host host = Rig.Host;
-            host.Report += line => { lock (reported) { reported.Add(line); } };
             Thread.Sleep(7000);
             DeviceSimulator device = new DeviceSimulator("127.0.0.8", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "four-channel-receiver.json")));
             device.ListenTcp(4508);
@@ -23,10 +20,7 @@ namespace Tests
             Rig.Expect("EvvoDexClass", "gsDeviceIdentityProduct", "SLDW4CH", 30);
             host.Command("EvvoDexClass SetAudioMuteSwitch 2 1");
             Rig.Expect("EvvoDexClass", "gnRXMuteState", "[0,1,0,0]", 30);
-            lock (reported)
-            {
-                Assert.Contains("EvvoDexClass gnRXMuteState = [0,1,0,0]", reported);
-            }
+            Rig.ExpectReport("EvvoDexClass gnRXMuteState = [0,1,0,0]");
             device.Dispose();
             Rig.Expect("EvvoDexClass", "nCommunicating", "0", 30);
         }

@@ -266,7 +266,7 @@ namespace Simulator
             JToken old = Find(path);
             JArray oldArray = old as JArray;
             JArray newArray = value as JArray;
-            if (oldArray != null && newArray != null)
+            if (oldArray != null && newArray != null && oldArray.Count == newArray.Count)
             {
                 for (int i = 0; i < newArray.Count && i < oldArray.Count; i++)
                 {

@@ -145,7 +145,7 @@ namespace WelnoVan
         string cmdSubTX1BatType     = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx1\":{\"battery\":{\"type\":null}}}}]}}}";
         string cmdSubTX1BatGauge    = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx1\":{\"battery\":{\"gauge\":null}}}}]}}}";
         string cmdSubTX1BatLifetime = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx1\":{\"battery\":{\"lifetime\":null}}}}]}}}";
-        string cmdSubTX1BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancle\":true},\"mates\":{\"tx1\":{\"battery\":{\"lifetime\":null}}}}]}}}";
+        string cmdSubTX1BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancel\":true},\"mates\":{\"tx1\":{\"battery\":{\"lifetime\":null}}}}]}}}";
 
         string cmdSubTX1LowCut       = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx1\":{\"low_cut\":null}}}]}}}";
         string cmdSetTX1LowCutTrue   = "{\"mates\":{\"tx1\":{\"low_cut\":true}}}";
@@ -180,7 +180,7 @@ namespace WelnoVan
         string cmdSubTX2BatType = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx2\":{\"battery\":{\"type\":null}}}}]}}}";
         string cmdSubTX2BatGauge = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx2\":{\"battery\":{\"gauge\":null}}}}]}}}";
         string cmdSubTX2BatLifetime = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx2\":{\"battery\":{\"lifetime\":null}}}}]}}}";
-        string cmdSubTX2BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancle\":true},\"mates\":{\"tx2\":{\"battery\":{\"lifetime\":null}}}}]}}}";
+        string cmdSubTX2BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancel\":true},\"mates\":{\"tx2\":{\"battery\":{\"lifetime\":null}}}}]}}}";
 
         string cmdSubTX2LowCut = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx2\":{\"low_cut\":null}}}]}}}";
         string cmdSetTX2LowCutTrue = "{\"mates\":{\"tx2\":{\"low_cut\":true}}}";
@@ -215,7 +215,7 @@ namespace WelnoVan
         string cmdSubTX3BatType = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx3\":{\"battery\":{\"type\":null}}}}]}}}";
         string cmdSubTX3BatGauge = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx3\":{\"battery\":{\"gauge\":null}}}}]}}}";
         string cmdSubTX3BatLifetime = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx3\":{\"battery\":{\"lifetime\":null}}}}]}}}";
-        string cmdSubTX3BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancle\":true},\"mates\":{\"tx3\":{\"battery\":{\"lifetime\":null}}}}]}}}";
+        string cmdSubTX3BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancel\":true},\"mates\":{\"tx3\":{\"battery\":{\"lifetime\":null}}}}]}}}";
 
         string cmdSubTX3LowCut = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx3\":{\"low_cut\":null}}}]}}}";
         string cmdSetTX3LowCutTrue = "{\"mates\":{\"tx3\":{\"low_cut\":true}}}";
@@ -250,7 +250,7 @@ namespace WelnoVan
         string cmdSubTX4BatType = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx4\":{\"battery\":{\"type\":null}}}}]}}}";
         string cmdSubTX4BatGauge = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx4\":{\"battery\":{\"gauge\":null}}}}]}}}";
         string cmdSubTX4BatLifetime = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx4\":{\"battery\":{\"lifetime\":null}}}}]}}}";
-        string cmdSubTX4BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancle\":true},\"mates\":{\"tx4\":{\"battery\":{\"lifetime\":null}}}}]}}}";
+        string cmdSubTX4BatLifetimeDisable = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"cancel\":true},\"mates\":{\"tx4\":{\"battery\":{\"lifetime\":null}}}}]}}}";
 
         string cmdSubTX4LowCut = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"mates\":{\"tx4\":{\"low_cut\":null}}}]}}}";
         string cmdSetTX4LowCutTrue = "{\"mates\":{\"tx4\":{\"low_cut\":true}}}";
@@ -367,6 +367,7 @@ namespace WelnoVan
             if (e.IPAddress.Equals(gsIPAddress))
             {
                 string _message = e.Message;
+                gsReceiveBuffer = _message;
                 if (gnSendDataCounter > 0)
                 {
                     nCommunicating = 1;
@@ -845,7 +846,7 @@ namespace WelnoVan
                             }
                         }
                         //Handle error commands for Transmitters
-                        else if (oJSON["osc"]["error"][0]["mates"]["active"] != null)
+                        else if (oJSON["osc"]["error"][0]["mates"]?["active"] != null)
                         {
                             if ((int)oJSON["osc"]["error"][0]["mates"]["active"][0] == 310)
                             {
@@ -865,7 +866,7 @@ namespace WelnoVan
                                 CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (oJSON["osc"]["error"][0]["mates"]["tx1"] != null)
+                        else if (oJSON["osc"]["error"][0]["mates"]?["tx1"] != null)
                         {
                             if (oJSON["osc"]["error"][0]["mates"]["tx1"]["name"] != null)
                             {
@@ -1021,20 +1022,20 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["led"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["led_active"] != null)
                             {
-                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led"][0] == 310)
+                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led_active"][0] == 310)
                                 {
                                     SendData(cmdSubTX1LED);
                                 }
-                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led"][0] == 404)
+                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led_active"][0] == 404)
                                 {
                                     gnTXLED[0] = 0;
                                     CustomSocketTX1LED(this, new EventArgs());
                                 }
                                 else
                                 {
-                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led"][0]) + "mates tx1 led";
+                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["led_active"][0]) + "mates tx1 led";
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
@@ -1056,7 +1057,7 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (oJSON["osc"]["error"][0]["mates"]["tx2"] != null)
+                        else if (oJSON["osc"]["error"][0]["mates"]?["tx2"] != null)
                         {
                             if (oJSON["osc"]["error"][0]["mates"]["tx2"]["name"] != null)
                             {
@@ -1212,20 +1213,20 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["led"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["led_active"] != null)
                             {
-                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led"][0] == 310)
+                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led_active"][0] == 310)
                                 {
                                     SendData(cmdSubTX2LED);
                                 }
-                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led"][0] == 404)
+                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led_active"][0] == 404)
                                 {
                                     gnTXLED[1] = 0;
                                     CustomSocketTX2LED(this, new EventArgs());
                                 }
                                 else
                                 {
-                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led"][0]) + "mates tx2 led";
+                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["led_active"][0]) + "mates tx2 led";
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
@@ -1247,7 +1248,7 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (oJSON["osc"]["error"][0]["mates"]["tx3"] != null)
+                        else if (oJSON["osc"]["error"][0]["mates"]?["tx3"] != null)
                         {
                             if (oJSON["osc"]["error"][0]["mates"]["tx3"]["name"] != null)
                             {
@@ -1403,20 +1404,20 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["led"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["led_active"] != null)
                             {
-                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led"][0] == 310)
+                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led_active"][0] == 310)
                                 {
                                     SendData(cmdSubTX3LED);
                                 }
-                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led"][0] == 404)
+                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led_active"][0] == 404)
                                 {
                                     gnTXLED[2] = 0;
                                     CustomSocketTX3LED(this, new EventArgs());
                                 }
                                 else
                                 {
-                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led"][0]) + "mates tx3 led";
+                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["led_active"][0]) + "mates tx3 led";
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
@@ -1438,7 +1439,7 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (oJSON["osc"]["error"][0]["mates"]["tx4"] != null)
+                        else if (oJSON["osc"]["error"][0]["mates"]?["tx4"] != null)
                         {
                             if (oJSON["osc"]["error"][0]["mates"]["tx4"]["name"] != null)
                             {
@@ -1594,20 +1595,20 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["led"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["led_active"] != null)
                             {
-                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led"][0] == 310)
+                                if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led_active"][0] == 310)
                                 {
                                     SendData(cmdSubTX4LED);
                                 }
-                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led"][0] == 404)
+                                else if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led_active"][0] == 404)
                                 {
                                     gnTXLED[3] = 0;
                                     CustomSocketTX4LED(this, new EventArgs());
                                 }
                                 else
                                 {
-                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led"][0]) + "mates tx4 led";
+                                    OSCError = Convert.ToString((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["led_active"][0]) + "mates tx4 led";
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
@@ -1902,17 +1903,17 @@ namespace WelnoVan
                             gsTXCapsuleInfo[0] = (string)oJSON["mates"]["tx1"]["capsule"];
                             CustomSocketTX1CapsuleInfo(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx1"]["battery"]["gauge"]) != null)
+                        else if ((oJSON["mates"]["tx1"]["battery"]?["gauge"]) != null)
                         {
                             gnTXBatGauge[0] = (Int16)oJSON["mates"]["tx1"]["battery"]["gauge"];
                             CustomSocketTX1BatGauge(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx1"]["battery"]["lifetime"]) != null)
+                        else if ((oJSON["mates"]["tx1"]["battery"]?["lifetime"]) != null)
                         {
                             gnTXBatLifetime[0] = Convert.ToUInt16((int)oJSON["mates"]["tx1"]["battery"]["lifetime"]);
                             CustomSocketTX1BatLifetime(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx1"]["battery"]["type"]) != null)
+                        else if ((oJSON["mates"]["tx1"]["battery"]?["type"]) != null)
                         {
                             gsTXBatType[0] = (string)oJSON["mates"]["tx1"]["battery"]["type"];
                             gnTXBatType[0] = BatteryTypeConverter(gsTXBatType[0]);
@@ -1933,9 +1934,9 @@ namespace WelnoVan
                             gnTXLowCut[0] = Convert.ToInt16((bool)oJSON["mates"]["tx1"]["low_cut"]);
                             CustomSocketTX1LowCut(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx1"]["led"]) != null)
+                        else if ((oJSON["mates"]["tx1"]["led_active"]) != null)
                         {
-                            gnTXLED[0] = Convert.ToInt16((bool)oJSON["mates"]["tx1"]["led"]);
+                            gnTXLED[0] = Convert.ToInt16((bool)oJSON["mates"]["tx1"]["led_active"]);
                             CustomSocketTX1LED(this, new EventArgs());
                         }
                         else if ((oJSON["mates"]["tx1"]["power"]) != null)
@@ -1962,17 +1963,17 @@ namespace WelnoVan
                             gsTXCapsuleInfo[1] = (string)oJSON["mates"]["tx2"]["capsule"];
                             CustomSocketTX2CapsuleInfo(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx2"]["battery"]["gauge"]) != null)
+                        else if ((oJSON["mates"]["tx2"]["battery"]?["gauge"]) != null)
                         {
                             gnTXBatGauge[1] = (Int16)oJSON["mates"]["tx2"]["battery"]["gauge"];
                             CustomSocketTX2BatGauge(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx2"]["battery"]["lifetime"]) != null)
+                        else if ((oJSON["mates"]["tx2"]["battery"]?["lifetime"]) != null)
                         {
                             gnTXBatLifetime[1] = Convert.ToUInt16((int)oJSON["mates"]["tx2"]["battery"]["lifetime"]);
                             CustomSocketTX2BatLifetime(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx2"]["battery"]["type"]) != null)
+                        else if ((oJSON["mates"]["tx2"]["battery"]?["type"]) != null)
                         {
                             gsTXBatType[1] = (string)oJSON["mates"]["tx2"]["battery"]["type"];
                             gnTXBatType[1] = BatteryTypeConverter(gsTXBatType[1]);
@@ -1993,9 +1994,9 @@ namespace WelnoVan
                             gnTXLowCut[1] = Convert.ToInt16((bool)oJSON["mates"]["tx2"]["low_cut"]);
                             CustomSocketTX2LowCut(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx2"]["led"]) != null)
+                        else if ((oJSON["mates"]["tx2"]["led_active"]) != null)
                         {
-                            gnTXLED[1] = Convert.ToInt16((bool)oJSON["mates"]["tx2"]["led"]);
+                            gnTXLED[1] = Convert.ToInt16((bool)oJSON["mates"]["tx2"]["led_active"]);
                             CustomSocketTX2LED(this, new EventArgs());
                         }
                         else if ((oJSON["mates"]["tx2"]["power"]) != null)
@@ -2022,17 +2023,17 @@ namespace WelnoVan
                             gsTXCapsuleInfo[2] = (string)oJSON["mates"]["tx3"]["capsule"];
                             CustomSocketTX3CapsuleInfo(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx3"]["battery"]["gauge"]) != null)
+                        else if ((oJSON["mates"]["tx3"]["battery"]?["gauge"]) != null)
                         {
                             gnTXBatGauge[2] = (Int16)oJSON["mates"]["tx3"]["battery"]["gauge"];
                             CustomSocketTX3BatGauge(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx3"]["battery"]["lifetime"]) != null)
+                        else if ((oJSON["mates"]["tx3"]["battery"]?["lifetime"]) != null)
                         {
                             gnTXBatLifetime[2] = Convert.ToUInt16((int)oJSON["mates"]["tx3"]["battery"]["lifetime"]);
                             CustomSocketTX3BatLifetime(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx3"]["battery"]["type"]) != null)
+                        else if ((oJSON["mates"]["tx3"]["battery"]?["type"]) != null)
                         {
                             gsTXBatType[2] = (string)oJSON["mates"]["tx3"]["battery"]["type"];
                             gnTXBatType[2] = BatteryTypeConverter(gsTXBatType[2]);
@@ -2053,9 +2054,9 @@ namespace WelnoVan
                             gnTXLowCut[2] = Convert.ToInt16((bool)oJSON["mates"]["tx3"]["low_cut"]);
                             CustomSocketTX3LowCut(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx3"]["led"]) != null)
+                        else if ((oJSON["mates"]["tx3"]["led_active"]) != null)
                         {
-                            gnTXLED[2] = Convert.ToInt16((bool)oJSON["mates"]["tx3"]["led"]);
+                            gnTXLED[2] = Convert.ToInt16((bool)oJSON["mates"]["tx3"]["led_active"]);
                             CustomSocketTX3LED(this, new EventArgs());
                         }
                         else if ((oJSON["mates"]["tx3"]["power"]) != null)
@@ -2081,17 +2082,17 @@ namespace WelnoVan
                             gsTXCapsuleInfo[3] = (string)oJSON["mates"]["tx4"]["capsule"];
                             CustomSocketTX4CapsuleInfo(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx4"]["battery"]["gauge"]) != null)
+                        else if ((oJSON["mates"]["tx4"]["battery"]?["gauge"]) != null)
                         {
                             gnTXBatGauge[3] = (Int16)oJSON["mates"]["tx4"]["battery"]["gauge"];
                             CustomSocketTX4BatGauge(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx4"]["battery"]["lifetime"]) != null)
+                        else if ((oJSON["mates"]["tx4"]["battery"]?["lifetime"]) != null)
                         {
                             gnTXBatLifetime[3] = Convert.ToUInt16((int)oJSON["mates"]["tx4"]["battery"]["lifetime"]);
                             CustomSocketTX4BatLifetime(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx4"]["battery"]["type"]) != null)
+                        else if ((oJSON["mates"]["tx4"]["battery"]?["type"]) != null)
                         {
                             gsTXBatType[3] = (string)oJSON["mates"]["tx4"]["battery"]["type"];
                             gnTXBatType[3] = BatteryTypeConverter(gsTXBatType[3]);
@@ -2112,9 +2113,9 @@ namespace WelnoVan
                             gnTXLowCut[3] = Convert.ToInt16((bool)oJSON["mates"]["tx4"]["low_cut"]);
                             CustomSocketTX4LowCut(this, new EventArgs());
                         }
-                        else if ((oJSON["mates"]["tx4"]["led"]) != null)
+                        else if ((oJSON["mates"]["tx4"]["led_active"]) != null)
                         {
-                            gnTXLED[3] = Convert.ToInt16((bool)oJSON["mates"]["tx4"]["led"]);
+                            gnTXLED[3] = Convert.ToInt16((bool)oJSON["mates"]["tx4"]["led_active"]);
                             CustomSocketTX4LED(this, new EventArgs());
                         }
                         else if ((oJSON["mates"]["tx4"]["power"]) != null)

@@ -202,6 +202,7 @@ namespace WelnoVan
 			if(e.IPAddress.Equals(gsIPAddress))
 			{
 				string incomingData = e.Message;
+				gsReceiveBuffer = incomingData;
 
 				if (gnSendDataCounter > 0)
 				{
@@ -973,7 +974,7 @@ namespace WelnoVan
 						if ((truData["audio"]["priority"]["active"]) != null)
 						{
 							JToken customLevels = truData["audio"]["priority"]["active"];
-							gnAudioPriorityBool = customLevels.Values<bool>().ToArray();
+							gnAudioPriorityBool[0] = (bool)customLevels;
 
 							gnAudioPriorityZone[0] = Convert.ToInt16(gnAudioPriorityBool[0]);
 
