@@ -13,7 +13,7 @@ namespace Example
     public class Host
     {
         public readonly FenlanixClass Hub = new FenlanixClass();
-        public readonly Dictionary<string, object> Devices = new Dictionary<string, object>();
+        private readonly Dictionary<string, object> devices = new Dictionary<string, object>();
         private readonly Dictionary<string, Dictionary<string, object>> signals = new Dictionary<string, Dictionary<string, object>>();
         private readonly Dictionary<string, Dictionary<string, string>> fields = new Dictionary<string, Dictionary<string, string>>();
 
@@ -54,7 +54,7 @@ namespace Example
             else
             {
                 device = Activator.CreateInstance(type);
-                Devices[name] = device;
+                devices[name] = device;
                 fields[name] = Fields(device);
                 foreach (EventInfo e in type.GetEvents())
                 {
@@ -63,7 +63,7 @@ namespace Example
                 Call(name, "Init", ip);
                 Call(name, "Subscribe");
             }
-            Devices[name] = device;
+            devices[name] = device;
             return device;
         }
 
@@ -78,7 +78,7 @@ namespace Example
         public void Command(string line)
         {
             string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length < 2 || !Devices.ContainsKey(words[0]))
+            if (words.Length < 2 || !devices.ContainsKey(words[0]))
             {
                 Tell("? " + line);
                 return;
@@ -120,12 +120,12 @@ namespace Example
             {
                 return Value(signals[name][signal]);
             }
-            return Show(Devices[name].GetType().GetField(signal).GetValue(Devices[name]));
+            return Show(devices[name].GetType().GetField(signal).GetValue(devices[name]));
         }
 
         private void Call(string name, string method, params string[] args)
         {
-            object device = Devices[name];
+            object device = devices[name];
             MethodInfo info = device.GetType().GetMethods().FirstOrDefault(m => m.Name == method && m.GetParameters().Length == args.Length);
             if (info == null)
             {
@@ -145,7 +145,7 @@ namespace Example
         {
             lock (fields)
             {
-                Dictionary<string, string> now = Fields(Devices[name]);
+                Dictionary<string, string> now = Fields(devices[name]);
                 foreach (KeyValuePair<string, string> field in now)
                 {
                     if (fields[name][field.Key] != field.Value)

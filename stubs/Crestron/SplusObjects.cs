@@ -42,12 +42,10 @@ namespace Crestron.Logos.SplusObjects
 
     public class SignalEventArgs : EventArgs
     {
-        public readonly object Signal;
         public readonly int Index;
 
-        public SignalEventArgs(object signal, int index)
+        public SignalEventArgs(int index)
         {
-            Signal = signal;
             Index = index;
         }
     }
@@ -172,13 +170,13 @@ namespace Crestron.Logos.SplusObjects
         /// <summary>Host side: the signal goes high.</summary>
         public void Push()
         {
-            OnDigitalPush.Fire(new SignalEventArgs(this, index));
+            OnDigitalPush.Fire(new SignalEventArgs(index));
         }
 
         /// <summary>Host side: the signal goes low.</summary>
         public void Release()
         {
-            OnDigitalRelease.Fire(new SignalEventArgs(this, index));
+            OnDigitalRelease.Fire(new SignalEventArgs(index));
         }
     }
 
@@ -204,7 +202,7 @@ namespace Crestron.Logos.SplusObjects
         public void Change(ushort value)
         {
             UshortValue = value;
-            OnAnalogChange.Fire(new SignalEventArgs(this, index));
+            OnAnalogChange.Fire(new SignalEventArgs(index));
         }
     }
 
@@ -223,7 +221,7 @@ namespace Crestron.Logos.SplusObjects
         public void Change(string text)
         {
             value = text.Length > maxLength ? text.Substring(0, maxLength) : text;
-            OnSerialChange.Fire(new SignalEventArgs(this, 1));
+            OnSerialChange.Fire(new SignalEventArgs(1));
         }
 
         public override string ToString()
