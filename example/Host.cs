@@ -199,13 +199,9 @@ namespace Example
 
         private static string Value(object signal)
         {
-            if (signal is DigitalOutput)
+            if (signal is ValueOutput)
             {
-                return ((DigitalOutput)signal).Value.ToString();
-            }
-            if (signal is AnalogOutput)
-            {
-                return ((AnalogOutput)signal).Value.ToString();
+                return ((ValueOutput)signal).Value.ToString();
             }
             return signal.ToString();
         }

@@ -230,12 +230,13 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalOutput
+    /// <summary>An output whose last value can be read back.</summary>
+    public abstract class ValueOutput
     {
         private readonly SplusObject owner;
         private ushort value;
 
-        public DigitalOutput(uint join, SplusObject owner)
+        protected ValueOutput(SplusObject owner)
         {
             this.owner = owner;
         }
@@ -247,21 +248,14 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class AnalogOutput
+    public class DigitalOutput : ValueOutput
     {
-        private readonly SplusObject owner;
-        private ushort value;
+        public DigitalOutput(uint join, SplusObject owner) : base(owner) { }
+    }
 
-        public AnalogOutput(uint join, SplusObject owner)
-        {
-            this.owner = owner;
-        }
-
-        public ushort Value
-        {
-            get { return value; }
-            set { this.value = value; owner.Changed(this); }
-        }
+    public class AnalogOutput : ValueOutput
+    {
+        public AnalogOutput(uint join, SplusObject owner) : base(owner) { }
     }
 
     public class CrestronString
