@@ -21,7 +21,7 @@ namespace Example
         public event Action<string> Report;
 
         /// <summary>Creates a module "UserModuleClass_NAME" or a library class "NAME" with its address ("ip" or "ip:port").</summary>
-        public object Start(string name, string address)
+        public void Start(string name, string address)
         {
             Assembly product = typeof(FenlanixClass).Assembly;
             Type type = product.GetTypes().First(t => t.Name == "UserModuleClass_" + name || t.Name == name);
@@ -64,7 +64,6 @@ namespace Example
                 Call(name, "Subscribe");
             }
             devices[name] = device;
-            return device;
         }
 
         /// <summary>Starts the hub once every driver's Init has run.</summary>
