@@ -90,6 +90,7 @@ namespace Example
             object input;
             signals[words[0]].TryGetValue(words[1], out input);
             string value = words.Length > 2 ? words[2] : "";
+            int number;
             if (input is DigitalInput && value == "0")
             {
                 ((DigitalInput)input).Release();
@@ -98,9 +99,9 @@ namespace Example
             {
                 ((DigitalInput)input).Push();
             }
-            else if (input is AnalogInput)
+            else if (input is AnalogInput && int.TryParse(value, out number) && number >= short.MinValue && number <= ushort.MaxValue)
             {
-                ((AnalogInput)input).Change(ushort.Parse(value));
+                ((AnalogInput)input).Change((ushort)number);
             }
             else if (input is StringInput)
             {
@@ -135,7 +136,15 @@ namespace Example
             object[] values = new object[args.Length];
             for (int i = 0; i < args.Length; i++)
             {
-                values[i] = Convert.ChangeType(args[i], parameters[i].ParameterType);
+                try
+                {
+                    values[i] = Convert.ChangeType(args[i], parameters[i].ParameterType);
+                }
+                catch (Exception)
+                {
+                    Tell("? " + name + " " + method + " " + string.Join(" ", args));
+                    return;
+                }
             }
             info.Invoke(device, values);
         }
