@@ -276,7 +276,7 @@ namespace Crestron.SimplSharp.CrestronSockets
                 }
                 if (size == 0)
                 {
-                    SetStatus(SocketStatus.SOCKET_STATUS_NO_CONNECT);
+                    SetStatus(SocketStatus.SOCKET_STATUS_BROKEN_REMOTELY);
                     return;
                 }
                 callback(this, size);

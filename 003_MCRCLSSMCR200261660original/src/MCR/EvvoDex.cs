@@ -34,6 +34,7 @@ namespace WelnoVan
         public CTimer InitTCPConnection;
 
         private string[] lines;
+        private string gsReceivePartial = "";
         #endregion
 
     }

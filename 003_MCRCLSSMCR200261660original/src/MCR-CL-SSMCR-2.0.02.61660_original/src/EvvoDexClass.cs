@@ -72,7 +72,7 @@ namespace WelnoVan
             SocketGetStatus = (ushort)clientSocketStatus;
             try
             {
-                if (SocketGetStatus == 0)
+                if (SocketGetStatus != 2)
                 {
                     if (InitTCPConnection == null)
                     {
@@ -90,6 +90,7 @@ namespace WelnoVan
 					{
 						InitTCPConnection.Dispose();
 					}				
+                    gsReceivePartial = "";
                     SetSubscriptions();
                     nCommunicating = 1;
                     communicatingChanged(this, new EventArgs());
@@ -140,10 +141,12 @@ namespace WelnoVan
                     Array.Copy(client.IncomingDataBuffer, responseBytes, rxSize);	
                 }
                 Array.Clear(client.IncomingDataBuffer, 0, rxSize);
-                string strReceived = System.Text.Encoding.UTF8.GetString(responseBytes, 0, rxSize);
+                string strReceived = gsReceivePartial + System.Text.Encoding.UTF8.GetString(responseBytes, 0, rxSize);
 
-                //split received lines by CRLF \r\n
+                //split received lines by CRLF \r\n; the piece after the last one waits for the rest of its line
                 lines = Regex.Split(strReceived, @"\r\n|\n\n");
+                gsReceivePartial = lines[lines.Length - 1];
+                lines[lines.Length - 1] = "";
                 foreach (string line in lines)
                 {
                     gsReceiveBuffer = line.Replace("\r", "").Replace("\n", "");
