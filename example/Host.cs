@@ -56,9 +56,10 @@ namespace Example
                 device = Activator.CreateInstance(type);
                 devices[name] = device;
                 fields[name] = Fields(device);
+                EventHandler changed = (sender, args) => Changed(name);
                 foreach (EventInfo e in type.GetEvents())
                 {
-                    e.AddEventHandler(device, new EventHandler((sender, args) => Changed(name)));
+                    e.AddEventHandler(device, Delegate.CreateDelegate(e.EventHandlerType, changed.Target, changed.Method));
                 }
                 Call(name, "Init", ip);
                 Call(name, "Subscribe");

@@ -93,18 +93,22 @@ namespace Tests
             Rig.SendFrom(Rig.Charger, "{\"osc\":{\"error\":[{\"device\":{\"name\":[404]}}]}}");
             Rig.Expect(M, "DEVICE_NAME", "");
             Assert.Equal("CHG4N", host.Get(M, "DEVICE_IDENTITY_PRODUCT"));
+            Rig.SendFrom(Rig.Charger, "{\"osc\":{\"error\":[{\"device\":{\"group\":[501]}}]}}");
+            Rig.Expect(M, "ERRORS", "501");
         }
 
         [Fact]
         public void C9_ARebootNoticeAsksAgain()
         {
             Rig.Expect(M, "DEVICE_IDENTITY_PRODUCT", "CHG4N");
-            Rig.ChargerDevice.Change("{\"device\":{\"identity\":{\"product\":\"CHG4N-R\"}}}");
+            Rig.ChargerDevice.Change("{\"device\":{\"identity\":{\"product\":\"CHG4N-R\",\"version\":\"1.4.3\"}}}");
             Rig.SendFrom(Rig.Charger, "{\"osc\":{\"init\":true}}");
             Rig.Expect(M, "DEVICE_IDENTITY_PRODUCT", "CHG4N-R", 10);
-            Rig.ChargerDevice.Change("{\"device\":{\"identity\":{\"product\":\"CHG4N\"}}}");
+            Rig.Expect(M, "DEVICE_FIRMWARE", "1.4.3", 45);
+            Rig.ChargerDevice.Change("{\"device\":{\"identity\":{\"product\":\"CHG4N\",\"version\":\"1.4.2\"}}}");
             Rig.SendFrom(Rig.Charger, "{\"osc\":{\"init\":true}}");
             Rig.Expect(M, "DEVICE_IDENTITY_PRODUCT", "CHG4N", 10);
+            Rig.Expect(M, "DEVICE_FIRMWARE", "1.4.2", 45);
         }
     }
 }

@@ -63,6 +63,10 @@ namespace Tests
             Rig.Expect(M, "TX3_ACTIVE", "0");
             Rig.Expect(M, "TX3_DEVICE_TYPE", "4");
             Rig.FourChannelDevice.Change("{\"rx3\":{\"mute_mode\":\"OFF\",\"state\":\"CONNECTED\"},\"mates\":{\"tx3\":{\"device_type\":\"TABLE-STAND\"}}}");
+            Rig.SendFrom(Rig.FourChannel, "{\"rx2\":{\"warnings\":[]}}");
+            Rig.Expect(M, "RX2_WARNINGS", "");
+            Rig.SendFrom(Rig.FourChannel, "{\"rx2\":{\"warnings\":[\"NONE\"]}}");
+            Rig.Expect(M, "RX2_WARNINGS", "NONE");
         }
 
         [Fact]
@@ -235,6 +239,12 @@ namespace Tests
             Rig.SendFrom(Rig.FourChannel, "{\"osc\":{\"error\":[{\"rx2\":{\"rf_quality\":[404]}}]}}");
             Rig.Expect(M, "RX2_RF_QUALITY", "0");
             Rig.FourChannelDevice.Change("{\"rx2\":{\"rf_quality\":82}}");
+            Rig.SendFrom(Rig.FourChannel, "{\"osc\":{\"error\":[{\"audio\":{\"rx2\":{\"low_cut\":[504]}}}]}}");
+            Rig.Expect(M, "ERRORS", "504audio low cut");
+            Rig.SendFrom(Rig.FourChannel, "{\"osc\":{\"error\":[{\"m\":{\"rx3\":{\"level\":[505]}}}]}}");
+            Rig.Expect(M, "ERRORS", "505m rx3 level");
+            Rig.SendFrom(Rig.FourChannel, "{\"osc\":{\"error\":[{\"rx4\":{\"warnings\":[506]}}]}}");
+            Rig.Expect(M, "ERRORS", "506rx4 warnings");
             EvvoDexClass driver = new EvvoDexClass();
             List<string> sent = new List<string>();
             driver.MCRPublisher.Event += (sender, e) => sent.Add(e.Message);

@@ -158,6 +158,10 @@ namespace Tests
             string request = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"audio\":{\"gain\":null}}]}}}";
             host.Command(M + " PassThru " + request);
             Rig.Expect(M, "OSCError", "Error #404 for command " + request);
+            Rig.SendFrom(Rig.Microphone, "{\"osc\":{\"error\":[{\"audio\":{\"voice_lift\":{\"active\":[507]}}}]}}");
+            Rig.Expect(M, "OSCError", "507audio voice lift active");
+            Rig.SendFrom(Rig.Microphone, "{\"osc\":{\"error\":[{\"m\":{\"in1\":{\"peak\":[508]}}}]}}");
+            Rig.Expect(M, "OSCError", "508m in1 peak");
         }
     }
 }

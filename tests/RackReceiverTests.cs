@@ -1,4 +1,8 @@
+using System;
+using System.IO;
 using System.Threading;
+using Newtonsoft.Json.Linq;
+using Simulator;
 using WelnoVan;
 using Xunit;
 
@@ -29,6 +33,16 @@ namespace Tests
             Assert.True(driver.FirmwareCheck());
             driver.ProcessFeedback("{\"device\":{\"identity\":{\"version\":\"3.0.0\"}}}");
             Assert.True(driver.FirmwareCheck());
+            string sent = null;
+            driver.SLDWPublisher.Event += (sender, e) => sent = e.Message;
+            driver.ProcessFeedback("{\"osc\":{\"error\":[{\"mates\":{\"tx1\":{\"switch1\":{\"state\":[310]}}}}]}}");
+            JObject state = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "rack-receiver.json")));
+            state["rx1"]["mute_switch"] = true;
+            using (DeviceSimulator newer = new DeviceSimulator("127.0.0.11", state.ToString()))
+            {
+                driver.ProcessFeedback(Rig.Ask("127.0.0.11", sent));
+            }
+            Assert.Equal(1, driver.gnMatesTX1Switch1State);
         }
 
         [Fact]
@@ -169,6 +183,10 @@ namespace Tests
             string request = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"rx2\":{\"pair\":null}}]}}}";
             host.Command(M + " PASS_THRU_IN " + request);
             Rig.Expect(M, "ERRORS", "Error #404 for command " + request);
+            Rig.SendFrom(Rig.Rack, "{\"osc\":{\"error\":[{\"device\":{\"group\":[502]}}]}}");
+            Rig.Expect(M, "ERRORS", "502");
+            Rig.SendFrom(Rig.Rack, "{\"osc\":{\"error\":[{\"audio\":{\"equalizer\":{\"preset\":[503]}}}]}}");
+            Rig.Expect(M, "ERRORS", "503");
             Rig.Expect(M, "DEVICE_IDENTITY_PRODUCT", "SLDW");
             Rig.RackDevice.Change("{\"device\":{\"identity\":{\"product\":\"SLDW-R\"}}}");
             Rig.SendFrom(Rig.Rack, "{\"osc\":{\"init\":true}}");

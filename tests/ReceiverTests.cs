@@ -140,6 +140,8 @@ namespace Tests
             string request = "{\"osc\":{\"state\":{\"subscribe\":[{\"#\":{\"lifetime\":3600},\"rx9\":{\"name\":null}}]}}}";
             host.Command(M + " PassThru " + request);
             Rig.Expect(M, "OSCError", "Error #404 for command " + request);
+            Rig.SendFrom(Rig.Receiver, "{\"osc\":{\"error\":[{\"mates\":{\"tx2\":{\"capsule\":[509]}}}]}}");
+            Rig.Expect(M, "OSCError", "509mates tx2 capsule");
         }
     }
 }

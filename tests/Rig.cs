@@ -16,6 +16,7 @@ namespace Tests
     public static class Rig
     {
         public const string Charger = "127.0.0.2";
+        public const string SecondCharger = "127.0.0.9";
         public const string Rack = "127.0.0.3";
         public const string FourChannel = "127.0.0.4";
         public const string FourChannelOverTcp = "127.0.0.8:4508";
@@ -40,6 +41,7 @@ namespace Tests
             Example.Host host = new Example.Host();
             host.Report += line => { lock (reported) { reported.Add(line); } };
             host.Start("FENLANIXCHG4N_2_02_00", Charger);
+            host.Start("FenlanixCHG4NClass", SecondCharger);
             host.Start("WELBELIO", Rack);
             host.Start("EVVODEX_2_02_00", FourChannel);
             host.Start("EvvoDexClass", FourChannelOverTcp);

@@ -181,7 +181,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (jObj["osc"]["error"][0]["device"]["identity"]["product"] != null)
+                            else if (jObj["osc"]["error"][0]["device"]["identity"]?["product"] != null)
                             {
                                 if ((int)jObj["osc"]["error"][0]["device"]["identity"]["product"][0] == 310)
                                 {
@@ -198,7 +198,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (jObj["osc"]["error"][0]["device"]["identity"]["version"] != null)
+                            else if (jObj["osc"]["error"][0]["device"]["identity"]?["version"] != null)
                             {
                                 if ((int)jObj["osc"]["error"][0]["device"]["identity"]["version"][0] == 310)
                                 {
@@ -215,7 +215,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (jObj["osc"]["error"][0]["device"]["identity"]["serial"] != null)
+                            else if (jObj["osc"]["error"][0]["device"]["identity"]?["serial"] != null)
                             {
                                 if ((int)jObj["osc"]["error"][0]["device"]["identity"]["serial"][0] == 310)
                                 {
@@ -385,7 +385,7 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (jObj["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+                        else if (jObj["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
                         {
                             if ((int)jObj["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && jObj["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
                             {
@@ -619,6 +619,7 @@ namespace WelnoVan
         }
         public void SetSubscriptions()
         {
+            gnSetupDataCycle = 0;
             if (tMainSetup == null)
             {
                 tMainSetup = new Crestron.SimplSharp.CTimer(SetupData, null, 1000, 30000);

@@ -99,9 +99,10 @@ namespace Simulator
             JObject request;
             try
             {
+                System.Text.Json.JsonDocument.Parse(text).Dispose();
                 request = JObject.Parse(text);
             }
-            catch (JsonException)
+            catch (Exception e) when (e is JsonException || e is System.Text.Json.JsonException)
             {
                 return;
             }

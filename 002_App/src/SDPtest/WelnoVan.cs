@@ -193,7 +193,7 @@ namespace WelnoVan
 							if (o["osc"]["error"][0]["audio"]["rx1"] != null)
 							{
 								#region EQU
-								if (o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]["preset"] != null)
+								if (o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]?["preset"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]["preset"][0] == 310)
 									{
@@ -211,7 +211,7 @@ namespace WelnoVan
 									}
 								}
 								
-								else if (o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]["custom"] != null)
+								else if (o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]?["custom"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx1"]["equalizer"]["custom"][0] == 310)
 									{
@@ -258,7 +258,7 @@ namespace WelnoVan
 							if (o["osc"]["error"][0]["audio"]["rx2"] != null)
 							{
 								#region EQU
-								if (o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]["preset"] != null)
+								if (o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]?["preset"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]["preset"][0] == 310)
 									{
@@ -276,7 +276,7 @@ namespace WelnoVan
 									}
 								}
 								
-								else if (o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]["custom"] != null)
+								else if (o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]?["custom"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx2"]["equalizer"]["custom"][0] == 310)
 									{
@@ -323,7 +323,7 @@ namespace WelnoVan
 							if (o["osc"]["error"][0]["audio"]["rx3"] != null)
 							{
 								#region EQU
-								if (o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]["preset"] != null)
+								if (o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]?["preset"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]["preset"][0] == 310)
 									{
@@ -342,7 +342,7 @@ namespace WelnoVan
 									}
 								}
 								
-								else if (o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]["custom"] != null)
+								else if (o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]?["custom"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx3"]["equalizer"]["custom"][0] == 310)
 									{
@@ -390,7 +390,7 @@ namespace WelnoVan
 							if (o["osc"]["error"][0]["audio"]["rx4"] != null)
 							{
 								#region EQU
-								if (o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]["preset"] != null)
+								if (o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]?["preset"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]["preset"][0] == 310)
 									{
@@ -409,7 +409,7 @@ namespace WelnoVan
 									}
 								}
 								
-								else if (o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]["custom"] != null)
+								else if (o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]?["custom"] != null)
 								{
 									if ((int)o["osc"]["error"][0]["audio"]["rx4"]["equalizer"]["custom"][0] == 310)
 									{
@@ -461,7 +461,7 @@ namespace WelnoVan
 						else if (o["osc"]["error"][0]["m"] != null)
 						{	
 							#region MIXER
-							if (o["osc"]["error"][0]["m"]["mixer"]["level"] != null)
+							if (o["osc"]["error"][0]["m"]["mixer"]?["level"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["m"]["mixer"]["level"][0] == 310)
 								{
@@ -479,7 +479,7 @@ namespace WelnoVan
 								}
 							}
 							
-							else if (o["osc"]["error"][0]["m"]["rx1"]["level"] != null)
+							else if (o["osc"]["error"][0]["m"]["rx1"]?["level"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["m"]["rx1"]["level"][0] == 310)
 								{
@@ -496,7 +496,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["m"]["rx2"]["level"] != null)
+							else if (o["osc"]["error"][0]["m"]["rx2"]?["level"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["m"]["rx2"]["level"][0] == 310)
 								{
@@ -513,7 +513,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["m"]["rx3"]["level"] != null)
+							else if (o["osc"]["error"][0]["m"]["rx3"]?["level"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["m"]["rx3"]["level"][0] == 310)
 								{
@@ -530,7 +530,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["m"]["rx4"]["level"] != null)
+							else if (o["osc"]["error"][0]["m"]["rx4"]?["level"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["m"]["rx4"]["level"][0] == 310)
 								{
@@ -663,7 +663,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx1"]["identification"]["visual"] != null)
+							else if (o["osc"]["error"][0]["rx1"]["identification"]?["visual"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["rx1"]["identification"]["visual"][0] == 310)
 								{
@@ -810,7 +810,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx2"]["identification"]["visual"] != null)
+							else if (o["osc"]["error"][0]["rx2"]["identification"]?["visual"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["rx2"]["identification"]["visual"][0] == 310)
 								{
@@ -957,7 +957,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx3"]["identification"]["visual"] != null)
+							else if (o["osc"]["error"][0]["rx3"]["identification"]?["visual"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["rx3"]["identification"]["visual"][0] == 310)
 								{
@@ -1104,7 +1104,7 @@ namespace WelnoVan
 									this.customSocketOSCErrorHandler(this, new EventArgs());
 								}
 							}
-							else if (o["osc"]["error"][0]["rx4"]["identification"]["visual"] != null)
+							else if (o["osc"]["error"][0]["rx4"]["identification"]?["visual"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["rx4"]["identification"]["visual"][0] == 310)
 								{
@@ -1632,9 +1632,9 @@ namespace WelnoVan
 
 						#endregion
 
-						else if (o["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+						else if (o["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
 						{
-							if ((int)o["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)o["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
+							if ((int)o["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)o["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
 							{
 								OSCError = "Error #" + Convert.ToString((int)o["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString((string)o["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
 								this.customSocketOSCErrorHandler(this, new EventArgs());
@@ -1915,7 +1915,7 @@ namespace WelnoVan
 					#region WARNINGS
 					else if (o["rx1"]["warnings"] != null)
 					{
-						gsRXWarnings[0] = (String)o["rx1"]["warnings"][0];
+						gsRXWarnings[0] = (String)o["rx1"]["warnings"].FirstOrDefault() ?? "";
 						this.customSocketRX1WarningsHandler(this, new EventArgs());
 					}
 					#endregion
@@ -1989,7 +1989,7 @@ namespace WelnoVan
 					#region WARNINGS
 					else if (o["rx2"]["warnings"] != null)
 					{
-						gsRXWarnings[1] = (String)o["rx2"]["warnings"][0];
+						gsRXWarnings[1] = (String)o["rx2"]["warnings"].FirstOrDefault() ?? "";
 						this.customSocketRX2WarningsHandler(this, new EventArgs());
 					}
 					#endregion
@@ -2063,7 +2063,7 @@ namespace WelnoVan
 					#region WARNINGS
 					else if (o["rx3"]["warnings"] != null)
 					{
-						gsRXWarnings[2] = (String)o["rx3"]["warnings"][0];
+						gsRXWarnings[2] = (String)o["rx3"]["warnings"].FirstOrDefault() ?? "";
 						this.customSocketRX3WarningsHandler(this, new EventArgs());
 					}
 					#endregion
@@ -2137,7 +2137,7 @@ namespace WelnoVan
 					#region WARNINGS
 					else if (o["rx4"]["warnings"] != null)
 					{
-						gsRXWarnings[3] = (String)o["rx4"]["warnings"][0];
+						gsRXWarnings[3] = (String)o["rx4"]["warnings"].FirstOrDefault() ?? "";
 						this.customSocketRX4WarningsHandler(this, new EventArgs());
 					}
 					#endregion

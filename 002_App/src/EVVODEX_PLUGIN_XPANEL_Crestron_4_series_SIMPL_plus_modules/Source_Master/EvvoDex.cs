@@ -508,6 +508,7 @@ namespace WelnoVan
         //--------------------------------------------------------------------------------------------
         public void SetSubscriptions()
         {
+            gnSetupDataCycle = 0;
             if (tMainSetup == null)
             {
                 tMainSetup = new CTimer(this.SetupData, null, 1000, 30000);
@@ -1125,7 +1126,7 @@ namespace WelnoVan
             try
             {
                 nRX1Array[nChannel] = nData;
-                SendData("{\"audio\":{\"rx1\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX1Array[1]) + "," + Convert.ToString(nRX1Array[2]) + "," + Convert.ToString(nRX1Array[3]) + "," + Convert.ToString(nRX1Array[4]) + "," + Convert.ToString(nRX1Array[5]) + "," + Convert.ToString(nRX1Array[6]) + "," + Convert.ToString(nRX1Array[7]) + ",]}}}}");
+                SendData("{\"audio\":{\"rx1\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX1Array[1]) + "," + Convert.ToString(nRX1Array[2]) + "," + Convert.ToString(nRX1Array[3]) + "," + Convert.ToString(nRX1Array[4]) + "," + Convert.ToString(nRX1Array[5]) + "," + Convert.ToString(nRX1Array[6]) + "," + Convert.ToString(nRX1Array[7]) + "]}}}}");
             }
             catch (Exception e)
             {
@@ -1137,7 +1138,7 @@ namespace WelnoVan
             try
             {
                 nRX2Array[nChannel] = nData;
-                SendData("{\"audio\":{\"rx2\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX2Array[1]) + "," + Convert.ToString(nRX2Array[2]) + "," + Convert.ToString(nRX2Array[3]) + "," + Convert.ToString(nRX2Array[4]) + "," + Convert.ToString(nRX2Array[5]) + "," + Convert.ToString(nRX2Array[6]) + "," + Convert.ToString(nRX2Array[7]) + ",]}}}}");
+                SendData("{\"audio\":{\"rx2\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX2Array[1]) + "," + Convert.ToString(nRX2Array[2]) + "," + Convert.ToString(nRX2Array[3]) + "," + Convert.ToString(nRX2Array[4]) + "," + Convert.ToString(nRX2Array[5]) + "," + Convert.ToString(nRX2Array[6]) + "," + Convert.ToString(nRX2Array[7]) + "]}}}}");
             }
             catch (Exception e)
             {
@@ -1149,7 +1150,7 @@ namespace WelnoVan
             try
             {
                 nRX3Array[nChannel] = nData;
-                SendData("{\"audio\":{\"rx3\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX3Array[1]) + "," + Convert.ToString(nRX3Array[2]) + "," + Convert.ToString(nRX3Array[3]) + "," + Convert.ToString(nRX3Array[4]) + "," + Convert.ToString(nRX3Array[5]) + "," + Convert.ToString(nRX3Array[6]) + "," + Convert.ToString(nRX3Array[7]) + ",]}}}}");
+                SendData("{\"audio\":{\"rx3\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX3Array[1]) + "," + Convert.ToString(nRX3Array[2]) + "," + Convert.ToString(nRX3Array[3]) + "," + Convert.ToString(nRX3Array[4]) + "," + Convert.ToString(nRX3Array[5]) + "," + Convert.ToString(nRX3Array[6]) + "," + Convert.ToString(nRX3Array[7]) + "]}}}}");
             }
             catch (Exception e)
             {
@@ -1161,7 +1162,7 @@ namespace WelnoVan
             try
             {
                 nRX4Array[nChannel] = nData;
-                SendData("{\"audio\":{\"rx4\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX4Array[1]) + "," + Convert.ToString(nRX4Array[2]) + "," + Convert.ToString(nRX4Array[3]) + "," + Convert.ToString(nRX4Array[4]) + "," + Convert.ToString(nRX4Array[5]) + "," + Convert.ToString(nRX4Array[6]) + "," + Convert.ToString(nRX4Array[7]) + ",]}}}}");
+                SendData("{\"audio\":{\"rx4\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nRX4Array[1]) + "," + Convert.ToString(nRX4Array[2]) + "," + Convert.ToString(nRX4Array[3]) + "," + Convert.ToString(nRX4Array[4]) + "," + Convert.ToString(nRX4Array[5]) + "," + Convert.ToString(nRX4Array[6]) + "," + Convert.ToString(nRX4Array[7]) + "]}}}}");
             }
             catch (Exception e)
             {

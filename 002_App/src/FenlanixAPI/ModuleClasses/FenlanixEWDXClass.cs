@@ -902,7 +902,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["gauge"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]?["gauge"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["gauge"][0] == 310)
                                 {
@@ -919,7 +919,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["type"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]?["type"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["type"][0] == 310)
                                 {
@@ -937,7 +937,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["lifetime"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]?["lifetime"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx1"]["battery"]["lifetime"][0] == 310)
                                 {
@@ -1093,7 +1093,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["gauge"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]?["gauge"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["gauge"][0] == 310)
                                 {
@@ -1110,7 +1110,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["type"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]?["type"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["type"][0] == 310)
                                 {
@@ -1128,7 +1128,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["lifetime"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]?["lifetime"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx2"]["battery"]["lifetime"][0] == 310)
                                 {
@@ -1284,7 +1284,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["gauge"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]?["gauge"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["gauge"][0] == 310)
                                 {
@@ -1301,7 +1301,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["type"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]?["type"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["type"][0] == 310)
                                 {
@@ -1319,7 +1319,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["lifetime"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]?["lifetime"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx3"]["battery"]["lifetime"][0] == 310)
                                 {
@@ -1475,7 +1475,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["gauge"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]?["gauge"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["gauge"][0] == 310)
                                 {
@@ -1492,7 +1492,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["type"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]?["type"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["type"][0] == 310)
                                 {
@@ -1510,7 +1510,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["lifetime"] != null)
+                            else if (oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]?["lifetime"] != null)
                             {
                                 if ((int)oJSON["osc"]["error"][0]["mates"]["tx4"]["battery"]["lifetime"][0] == 310)
                                 {
@@ -1630,9 +1630,9 @@ namespace WelnoVan
                                 }
                             }
                         }
-                        else if (oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+                        else if (oJSON["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
                         {
-                            if ((int)oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][0]>0 && (string)oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
+                            if ((int)oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][0]>0 && (string)oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
                             {
                                 OSCError = "Error #" + Convert.ToString((int)oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString(oJSON["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
                                 CustomSocketOSCError(this, new EventArgs());
@@ -2857,6 +2857,7 @@ namespace WelnoVan
 
         public void SetSubscriptions()
         {
+            gnSetupDataCycle = 0;
             if (tMainSetup == null)
             {
                 tMainSetup = new CTimer(SetupData, null, 1000, 30000);
@@ -2951,7 +2952,7 @@ namespace WelnoVan
                     }
                 case "NONE":
                     {
-                        return 1;
+                        return 4;
                     }
 
             }

@@ -32,7 +32,7 @@ namespace WelnoVan
         private string cmdSubTX1BatteryLifetime				= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX1BatteryLifetimeDisable		= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""mates"":{""tx1"":{""bat_lifetime"":null}}}]}}}";
         private string cmdSubTX1Switch1StateOld				= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""switch1"":{""state"":null}}}}]}}}";
-        private string cmdSubTX1Switch1StateNew				= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""rx1"":{""mute_state"":null}}]}}}";
+        private string cmdSubTX1Switch1StateNew				= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""rx1"":{""mute_switch"":null}}]}}}";
         private string cmdSubTX1Warnings					= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""mates"":{""tx1"":{""warnings"":null}}}]}}}";
         private string cmdSubAudioLevelDb					= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""audio"":{""out1"":{""level_db"":null}}}]}}}";
         private string cmdSubAudioLevelDbDisable			= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""audio"":{""out1"":{""level_db"":null}}}]}}}";
@@ -247,7 +247,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (joResponse["osc"]["error"][0]["device"]["identity"]["product"] != null)
+                            else if (joResponse["osc"]["error"][0]["device"]["identity"]?["product"] != null)
                             {
                                 if ((int)joResponse["osc"]["error"][0]["device"]["identity"]["product"][0] == 310)
                                     SendData(cmdGetDeviceIdentityProduct);
@@ -262,7 +262,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (joResponse["osc"]["error"][0]["device"]["identity"]["version"] != null)
+                            else if (joResponse["osc"]["error"][0]["device"]["identity"]?["version"] != null)
                             {
                                 if ((int)joResponse["osc"]["error"][0]["device"]["identity"]["version"][0] == 310)
                                     SendData(cmdGetDeviceIdentityVersion);
@@ -277,7 +277,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (joResponse["osc"]["error"][0]["device"]["identity"]["serial"] != null)
+                            else if (joResponse["osc"]["error"][0]["device"]["identity"]?["serial"] != null)
                             {
                                 if ((int)joResponse["osc"]["error"][0]["device"]["identity"]["serial"][0] == 310)
                                     SendData(cmdGetDeviceIdentitySerial);
@@ -494,7 +494,7 @@ namespace WelnoVan
                         }
                         else if (joResponse["osc"]["error"][0]["audio"] != null)
                         {
-                            if (joResponse["osc"]["error"][0]["audio"]["out1"]["level_db"] != null)
+                            if (joResponse["osc"]["error"][0]["audio"]["out1"]?["level_db"] != null)
                             {
                                 if ((int)joResponse["osc"]["error"][0]["audio"]["out1"]["level_db"][0] == 310)
                                 {
@@ -527,7 +527,7 @@ namespace WelnoVan
                                     CustomSocketOSCError(this, new EventArgs());
                                 }
                             }
-                            else if (joResponse["osc"]["error"][0]["audio"]["equalizer"]["preset"] != null)
+                            else if (joResponse["osc"]["error"][0]["audio"]["equalizer"]?["preset"] != null)
                             {
                                 if ((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["preset"][0] == 310)
                                     SendData(cmdSubAudioEquPreset);
@@ -558,9 +558,9 @@ namespace WelnoVan
                                 CustomSocketOSCError(this, new EventArgs());
                             }
                         }
-                        else if (joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+                        else if (joResponse["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
                         {
-                            if ((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
+                            if ((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0] > 0 && (string)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
                             {
                                 OSCError = @"Error #" + Convert.ToString((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + @" for command " + Convert.ToString(joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
                                 CustomSocketOSCError(this, new EventArgs());
@@ -923,6 +923,7 @@ namespace WelnoVan
 
         public void SetSubscriptions()
         {
+            gnSetupDataCycle = 0;
             if (tMainSetup == null)
                 tMainSetup = new CTimer(SetupData, null, 1000, 30000);
             else

@@ -28,7 +28,7 @@ namespace WelnoVan
         private string cmdSubDeviceBrightness = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""device"":{""led"":{""brightness"":null}}}]}}}";
 
         private string cmdSubMixerLevelDb = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""m"":{""mixer"":{""level"":null}}}]}}}";
-        private string cmdSubMixerLevelDbDisable= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":3600},""m"":{""mixer"":{""level"":null}}}]}}}";
+        private string cmdSubMixerLevelDbDisable= @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""m"":{""mixer"":{""level"":null}}}]}}}";
 
         private string cmdSubRX1LevelDb = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""lifetime"":3600},""m"":{""rx1"":{""level"":null}}}]}}}";
         private string cmdSubRX1LevelDbDisable = @"{""osc"":{""state"":{""subscribe"":[{""#"":{""cancel"":true},""m"":{""rx1"":{""level"":null}}}]}}}";

@@ -81,6 +81,7 @@ namespace WelnoVan
 		public short[] gnAudioPriorityZone = new short[1]; // ZERO FILL VALUE
 		bool gnAudioLeveldBTracking = false;
 		bool gnPositionTracking = false;
+		bool gnAzimuthTracking = false;
 		public short gnBeamElevation = 0;
 		public short gnBeamAzimuth = 0;
 		public short gnLEDBrightness = 0;
@@ -528,7 +529,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.equalizer error
-							else if(truData["osc"]["error"][0]["audio"]["equalizer"]["preset"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["equalizer"]?["preset"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) == 310)
@@ -548,7 +549,7 @@ namespace WelnoVan
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
-							else if(truData["osc"]["error"][0]["audio"]["equalizer"]["custom"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["equalizer"]?["custom"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) == 310)
@@ -575,7 +576,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.exclusion error
-							else if(truData["osc"]["error"][0]["audio"]["exclusion"]["active"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["exclusion"]?["active"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) == 310)
@@ -600,7 +601,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.out1 error
-							else if(truData["osc"]["error"][0]["audio"]["out1"]["attenuation"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["out1"]?["attenuation"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) == 310)
@@ -621,7 +622,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.source_detection error
-							else if(truData["osc"]["error"][0]["audio"]["source_detection"]["threshold"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["source_detection"]?["threshold"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) == 310)
@@ -642,7 +643,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.truvoicelift error
-							else if(truData["osc"]["error"][0]["audio"]["voice_lift"]["active"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["voice_lift"]?["active"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) == 310)
@@ -663,7 +664,7 @@ namespace WelnoVan
 								}
 							}
 							// audio.priority error
-							else if(truData["osc"]["error"][0]["audio"]["priority"]["active"] != null)
+							else if(truData["osc"]["error"][0]["audio"]["priority"]?["active"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["audio"]["priority"]["active"][0]) == 310)
@@ -688,7 +689,7 @@ namespace WelnoVan
 						else if (truData["osc"]["error"][0]["m"] != null)
 						{
 							// m.beam.elevation error
-							if (truData["osc"]["error"][0]["m"]["beam"]["elevation"] != null)
+							if (truData["osc"]["error"][0]["m"]["beam"]?["elevation"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["m"]["beam"]["elevation"][0]) == 310)
@@ -709,7 +710,7 @@ namespace WelnoVan
 								}
 							}
 							// m.beam.azimuth error
-							else if (truData["osc"]["error"][0]["m"]["beam"]["azimuth"] != null)
+							else if (truData["osc"]["error"][0]["m"]["beam"]?["azimuth"] != null)
 							{
 								// SUB? error
 								if(((int)truData["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) == 310)
@@ -730,7 +731,7 @@ namespace WelnoVan
 								}
 							}
 							// m.in1.peak error
-							else if (truData["osc"]["error"][0]["m"]["in1"]["peak"] != null)
+							else if (truData["osc"]["error"][0]["m"]["in1"]?["peak"] != null)
 							{
 								if(((int)truData["osc"]["error"][0]["m"]["in1"]["peak"][0]) == 310)
 								{
@@ -755,10 +756,10 @@ namespace WelnoVan
 							}
 						}
 						// osc state error
-						else if(truData["osc"]["error"][0]["osc"]["state"]["subscribe"] != null)
+						else if(truData["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
 						{
 							// get OSC error
-							if(((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0 && (string)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][1] != null)
+							if(((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0 && (string)truData["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
 							{
 								OSCError = "Error #" + Convert.ToString((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString(truData["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
 								CustomSocketOSCError(this, new EventArgs());
@@ -1121,7 +1122,7 @@ namespace WelnoVan
 					}
 					break;
 				case (18): 
-					if (gnPositionTracking == true)
+					if (gnAzimuthTracking == true)
 					{
 						SendData(cmdSubBeamAzimuth);
 					}
@@ -1200,6 +1201,7 @@ namespace WelnoVan
 
 		public void SetSubscriptions()
 		{
+			gnSetupDataCycle = 0;
 			if (tMainSetup == null)
 			{
 				tMainSetup = new CTimer(SetupData, null, 1000, 30000);
@@ -1364,7 +1366,7 @@ namespace WelnoVan
 					sData[nChannel] = "false";
 				}
 
-				SendData("{\"audio\":{\"exclusion\":{\"active\":[" + sData[1] + "," + sData[2] + "," + sData[3] + "," + sData[4] + "," + sData[5] + ",]}}}");
+				SendData("{\"audio\":{\"exclusion\":{\"active\":[" + sData[1] + "," + sData[2] + "," + sData[3] + "," + sData[4] + "," + sData[5] + "]}}}");
 			}
 			catch (Exception e)
 			{
@@ -1453,7 +1455,7 @@ namespace WelnoVan
 			{
 				nArray[nChannel] = nData;
 
-				SendData("{\"audio\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nArray[1]) + "," + Convert.ToString(nArray[2]) + "," + Convert.ToString(nArray[3]) + "," + Convert.ToString(nArray[4]) + "," + Convert.ToString(nArray[5]) + "," + Convert.ToString(nArray[6]) + "," + Convert.ToString(nArray[7]) + ",]}}}");
+				SendData("{\"audio\":{\"equalizer\":{\"custom\":[" + Convert.ToString(nArray[1]) + "," + Convert.ToString(nArray[2]) + "," + Convert.ToString(nArray[3]) + "," + Convert.ToString(nArray[4]) + "," + Convert.ToString(nArray[5]) + "," + Convert.ToString(nArray[6]) + "," + Convert.ToString(nArray[7]) + "]}}}");
 			}
 			catch (Exception e)
 			{
@@ -1490,13 +1492,13 @@ namespace WelnoVan
 			{
 				if(nData == 1)
 				{
-					gnPositionTracking = true;
+					gnAzimuthTracking = true;
 
 					SendData(cmdSubBeamAzimuth);
 				}
 				else
 				{
-					gnPositionTracking = false;
+					gnAzimuthTracking = false;
 
 					SendData(cmdSubBeamAzimuthDisable);
 				}

@@ -48,26 +48,31 @@ namespace WelnoVan
             foreach (var publisher in FenlanixCHG4NClass.subCHG4N)
             {
                 listenerCHG4N.Subscribe(FenlanixCHG4NClass.subCHG4N[publisher.Key]);
+                listenerCHG4N.Response -= this.ReceiveCHG4NData;
                 listenerCHG4N.Response += this.ReceiveCHG4NData;
             }
             foreach (var publisher in EvvoDexClass.subMCR)
             {
                 listenerMCR.Subscribe(EvvoDexClass.subMCR[publisher.Key]);
+                listenerMCR.Response -= this.ReceiveMCRData;
                 listenerMCR.Response += this.ReceiveMCRData;
             }
             foreach (var publisher in FenlanixSLDWClass.subSLDW)
             {
                 listenerSLDW.Subscribe(FenlanixSLDWClass.subSLDW[publisher.Key]);
+                listenerSLDW.Response -= this.ReceiveSLDWData;
                 listenerSLDW.Response += this.ReceiveSLDWData;
             }
             foreach (var publisher in FenlanixTCC2Class.subTCC2)
             {
                 listenerTCC2.Subscribe(FenlanixTCC2Class.subTCC2[publisher.Key]);
+                listenerTCC2.Response -= this.ReceiveTCC2Data;
                 listenerTCC2.Response += this.ReceiveTCC2Data;
             }
             foreach (var publisher in FenlanixEWDXClass.subEWDX)
             {
                 listenerEWDX.Subscribe(FenlanixEWDXClass.subEWDX[publisher.Key]);
+                listenerEWDX.Response -= this.ReceiveEWDXData;
                 listenerEWDX.Response += this.ReceiveEWDXData;
             }
         }
@@ -148,10 +153,10 @@ namespace WelnoVan
 
         private void SendData(string cmd, IPAddress sIPAddress)
         {
+            UDPServer sendUDP = null;
             try
             {
                 IPEndPoint remoteEndPoint = new IPEndPoint(sIPAddress, 45);
-                UDPServer sendUDP;
                 sendUDP = new UDPServer(remoteEndPoint, 45, 1024);
 
                 sendUDP.EnableUDPServer();
@@ -159,13 +164,19 @@ namespace WelnoVan
                 {
 
                     sendUDP.SendData(System.Text.Encoding.ASCII.GetBytes(cmd), cmd.Length, remoteEndPoint);
-                    sendUDP.DisableUDPServer();
-                    sendUDP.Dispose();
                 }
             }
             catch (Exception e)
             {
                 ErrorLog.Error(string.Format("[SendData]Exception Error: {0} sending command [{1}]", e.Message, cmd));
+            }
+            finally
+            {
+                if (sendUDP != null)
+                {
+                    sendUDP.DisableUDPServer();
+                    sendUDP.Dispose();
+                }
             }
         }
 
@@ -173,8 +184,11 @@ namespace WelnoVan
         {
             try
             {
-                cmdqueue.Enqueue(new KeyValuePair<string, IPAddress>
-                        (cmd, sIPAddress));
+                lock (cmdqueue)
+                {
+                    cmdqueue.Enqueue(new KeyValuePair<string, IPAddress>
+                            (cmd, sIPAddress));
+                }
                
             }
             catch (Exception e)
@@ -187,10 +201,13 @@ namespace WelnoVan
         {
             try
             {
-                if (cmdqueue.Count > 0)
+                lock (cmdqueue)
                 {
-                    var cmdRet = cmdqueue.Dequeue();
-                    SendData(cmdRet.Key, cmdRet.Value);
+                    if (cmdqueue.Count > 0)
+                    {
+                        var cmdRet = cmdqueue.Dequeue();
+                        SendData(cmdRet.Key, cmdRet.Value);
+                    }
                 }
             }
             catch (Exception e)
@@ -208,7 +225,7 @@ namespace WelnoVan
             else
             {
                 tQueueReader.Dispose();
-                tQueueReader = new CTimer(QueueReader, null, 1000, 60000);
+                tQueueReader = new CTimer(QueueReader, null, 1000, 500);
             }
 
         }
@@ -222,9 +239,10 @@ namespace WelnoVan
                     Disconnect();
                     CrestronEnvironment.Sleep(100);
                     listen = new UDPServer("0.0.0.0", 45, gnBufferSize);
-                    if (listen.EnableUDPServer() != SocketErrorCodes.SOCKET_OK)
+                    SocketErrorCodes enableResult = listen.EnableUDPServer();
+                    if (enableResult != SocketErrorCodes.SOCKET_OK)
                     { 
-                        ErrorLog.Error("Socket enabled error Simpl#: {0}", listen.EnableUDPServer());
+                        ErrorLog.Error("Socket enabled error Simpl#: {0}", enableResult);
                     }
                     else
                     { 
@@ -236,9 +254,10 @@ namespace WelnoVan
                 {
                     listen = new UDPServer("0.0.0.0", 45, gnBufferSize);
 
-                    if (listen.EnableUDPServer() != SocketErrorCodes.SOCKET_OK)
+                    SocketErrorCodes enableResult = listen.EnableUDPServer();
+                    if (enableResult != SocketErrorCodes.SOCKET_OK)
                     { 
-                        ErrorLog.Error("Socket enabled error Simpl#: {0}", listen.EnableUDPServer());
+                        ErrorLog.Error("Socket enabled error Simpl#: {0}", enableResult);
                     }
                     else
                     { 
