@@ -92,7 +92,7 @@ namespace WelnoVan
         {
             gsIPAddress = IPAddress.Parse(sIPAddress);
             subCHG4N.Add(gsIPAddress, CHG4NPublisher);
-            FenlanixClass.ModuleList.Add(gsIPAddress, 1);
+            FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Chg4N);
 
             SetSubscriptions();
         }
@@ -102,7 +102,7 @@ namespace WelnoVan
             {
                 try
                 {
-                    _publisher = FenlanixClass.PublisherList[1];
+                    _publisher = FenlanixClass.PublisherList[(int)FenlanixPublishType.Chg4N];
                     _listener.Subscribe(_publisher);
                     _listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
                 }

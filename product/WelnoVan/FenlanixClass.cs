@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections;
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronSockets;
 
@@ -36,11 +35,11 @@ namespace WelnoVan
 
         public FenlanixClass()
         {
-            PublisherList.Add(1, publisherCHG4N);
-            PublisherList.Add(2, publisherMCR);
-            PublisherList.Add(3, publisherSLDW);
-            PublisherList.Add(4, publisherTCC2);
-            PublisherList.Add(5, publisherEWDX);
+            PublisherList.Add((int)FenlanixPublishType.Chg4N, publisherCHG4N);
+            PublisherList.Add((int)FenlanixPublishType.Mcr, publisherMCR);
+            PublisherList.Add((int)FenlanixPublishType.Sldw, publisherSLDW);
+            PublisherList.Add((int)FenlanixPublishType.Tcc2, publisherTCC2);
+            PublisherList.Add((int)FenlanixPublishType.Ewdx, publisherEWDX);
         }
 
         public void Init()
@@ -111,9 +110,7 @@ namespace WelnoVan
                 if (rxSize > 0)
                 {
                     Array.Copy(udpReceive.IncomingDataBuffer, rxBytes, rxSize);
-                    string s = System.Text.Encoding.ASCII.GetString(rxBytes, 0, rxSize);
-
-                    gsReceiveBuffer = s;                  
+                    gsReceiveBuffer = System.Text.Encoding.ASCII.GetString(rxBytes, 0, rxSize);
                     gsIPAddress = IPAddress.Parse(udpReceive.IPAddressLastMessageReceivedFrom);
                     if(gsReceiveBuffer != null)
                     {
@@ -121,19 +118,19 @@ namespace WelnoVan
                         {
                             switch (ModuleList[gsIPAddress])
                             {
-                                case 1:
+                                case (int)FenlanixPublishType.Chg4N:
                                     this.publisherCHG4N.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
-                                case 2:
+                                case (int)FenlanixPublishType.Mcr:
                                     this.publisherMCR.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
-                                case 3:
+                                case (int)FenlanixPublishType.Sldw:
                                     this.publisherSLDW.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
-                                case 4:
+                                case (int)FenlanixPublishType.Tcc2:
                                     this.publisherTCC2.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
-                                case 5:
+                                case (int)FenlanixPublishType.Ewdx:
                                     this.publisherEWDX.RaiseEvent(gsReceiveBuffer, gsIPAddress);
                                     break;
                                 default:

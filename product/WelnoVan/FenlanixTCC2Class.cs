@@ -156,7 +156,7 @@ namespace WelnoVan
 			gsIPAddress = IPAddress.Parse(sIPAddress);
 
             subTCC2.Add(gsIPAddress, TCC2Publisher);
-			FenlanixClass.ModuleList.Add(gsIPAddress, 4);
+			FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Tcc2);
 			SetSubscriptions();
 		}
 
@@ -167,7 +167,7 @@ namespace WelnoVan
 			{
 				try
 				{
-					_publisher = FenlanixClass.PublisherList[4];
+					_publisher = FenlanixClass.PublisherList[(int)FenlanixPublishType.Tcc2];
 					_listener.Subscribe(_publisher);
             		_listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
 				}
