@@ -53,7 +53,7 @@ namespace WelnoVan
 								}
 							}
 							#endregion
-							#region LOCAITON
+							#region LOCATION
 							else if (o["osc"]["error"][0]["device"]["location"] != null)
 							{
 								if ((int)o["osc"]["error"][0]["device"]["location"][0] == 310)
@@ -1667,7 +1667,7 @@ namespace WelnoVan
 						this.customSocketDeviceNameHandler(this, new EventArgs());
 					}
 					#endregion
-					#region LOCAITON
+					#region LOCATION
 					else if (o["device"]["location"] != null)
 					{
 						gsDeviceLocation = (String)o["device"]["location"];
@@ -1691,7 +1691,7 @@ namespace WelnoVan
 						}
 					}
 					#endregion
-					#region IDENITITY
+					#region IDENTITY
 					else if (o["device"]["identity"] != null)
 					{
 						if (o["device"]["identity"]["product"] != null)

@@ -647,9 +647,9 @@ namespace WelnoVan
         {
             CrestronConsole.PrintLine("[FenlanixCHG4NClass]---[SetBayToIdentify] nbay = {0}", nBay);
 
-            string[] newBaysIdenify = new string[5] {"", "null", "null", "null", "null"};
-            newBaysIdenify[nBay] = "true";
-            SendData("{\"bays\":{\"identify\":[" + newBaysIdenify[1] + "," + newBaysIdenify[2] + "," + newBaysIdenify[3] + "," + newBaysIdenify[4] + "]}}");
+            string[] newBaysIdentify = new string[5] {"", "null", "null", "null", "null"};
+            newBaysIdentify[nBay] = "true";
+            SendData("{\"bays\":{\"identify\":[" + newBaysIdentify[1] + "," + newBaysIdentify[2] + "," + newBaysIdentify[3] + "," + newBaysIdentify[4] + "]}}");
         }
     }
 }    

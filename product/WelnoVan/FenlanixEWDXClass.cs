@@ -323,7 +323,7 @@ namespace WelnoVan
             FenlanixClass.ModuleList.Add(gsIPAddress, (int)FenlanixPublishType.Ewdx);
             this.SetSubscriptions();
         }
-        #region EventSubcribe
+        #region EventSubscribe
         public void Subscribe()
         {
             if (gnSubscribingStatus == 0)

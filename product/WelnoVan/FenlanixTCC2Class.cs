@@ -225,30 +225,30 @@ namespace WelnoVan
 			try
 			{
 				// Does Input String contain OSC feedback?
-				JObject truData = JObject.Parse(sData);
+				JObject joResponse = JObject.Parse(sData);
 
-				if (truData["osc"] != null)
+				if (joResponse["osc"] != null)
 				{
-					if (truData["osc"]["init"] != null)
+					if (joResponse["osc"]["init"] != null)
 					{
 						CrestronEnvironment.Sleep(1000);
 						SetSubscriptions();
 					}
-					else if (truData["osc"]["error"] != null)
+					else if (joResponse["osc"]["error"] != null)
 					{
 						// device messages
-						if (truData["osc"]["error"][0]["device"] != null)
+						if (joResponse["osc"]["error"][0]["device"] != null)
 						{
 							// device.name messages
-							if (truData["osc"]["error"][0]["device"]["name"] != null)
+							if (joResponse["osc"]["error"][0]["device"]["name"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["device"]["name"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["device"]["name"][0]) == 310)
 								{
 									SendData(cmdSubDeviceName);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["device"]["name"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["device"]["name"][0]) == 404)
 								{
 									gsDeviceName = "";
 									CustomSocketDeviceName(this, new EventArgs());
@@ -256,20 +256,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["name"][0]) + "device name";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["name"][0]) + "device name";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// device.location messages
-							else if (truData["osc"]["error"][0]["device"]["location"] != null)
+							else if (joResponse["osc"]["error"][0]["device"]["location"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["device"]["location"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["device"]["location"][0]) == 310)
 								{
 									SendData(cmdSubDeviceLocation);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["device"]["location"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["device"]["location"][0]) == 404)
 								{
 									gsDeviceLocation = "";
 									CustomSocketDeviceLocation(this, new EventArgs());
@@ -277,20 +277,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["location"][0]) + "device location";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["location"][0]) + "device location";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// device.position messages
-							else if (truData["osc"]["error"][0]["device"]["position"] != null)
+							else if (joResponse["osc"]["error"][0]["device"]["position"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["device"]["position"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["device"]["position"][0]) == 310)
 								{
 									SendData(cmdSubDevicePosition);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["device"]["position"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["device"]["position"][0]) == 404)
 								{
 									gsDevicePosition = "";
 									CustomSocketDevicePosition(this, new EventArgs());
@@ -298,23 +298,23 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["position"][0]) + "device position";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["position"][0]) + "device position";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// device.identity messages
-							else if (truData["osc"]["error"][0]["device"]["identity"] != null)
+							else if (joResponse["osc"]["error"][0]["device"]["identity"] != null)
 							{
 								// device.identity.product error
-								if (truData["osc"]["error"][0]["device"]["identity"]["product"] != null)
+								if (joResponse["osc"]["error"][0]["device"]["identity"]["product"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["identity"]["product"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["product"][0]) == 310)
 									{
 										SendData(cmdGetDeviceIdentityProduct);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["identity"]["product"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["product"][0]) == 404)
 									{
 										gsDeviceIdentityProduct = "";
 										CustomSocketDeviceIdentityProduct(this, new EventArgs());
@@ -322,20 +322,20 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["identity"]["product"][0]) + "device identity product";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["identity"]["product"][0]) + "device identity product";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 								// device.identity.version error
-								else if (truData["osc"]["error"][0]["device"]["identity"]["version"] != null)
+								else if (joResponse["osc"]["error"][0]["device"]["identity"]["version"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["identity"]["version"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["version"][0]) == 310)
 									{
 										SendData(cmdGetDeviceIdentityVersion);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["identity"]["version"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["version"][0]) == 404)
 									{
 										gsDeviceIdentityVersion = "";
 										CustomSocketDeviceIdentityVersion(this, new EventArgs());
@@ -343,20 +343,20 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["identity"]["version"][0]) + "device identity version";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["identity"]["version"][0]) + "device identity version";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 								// device.identity.serial error
-								else if (truData["osc"]["error"][0]["device"]["identity"]["serial"] != null)
+								else if (joResponse["osc"]["error"][0]["device"]["identity"]["serial"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["identity"]["serial"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["serial"][0]) == 310)
 									{
 										SendData(cmdGetDeviceIdentitySerial);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["identity"]["serial"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["identity"]["serial"][0]) == 404)
 									{
 										gsDeviceIdentitySerial = "";
 										CustomSocketDeviceIdentitySerial(this, new EventArgs());
@@ -364,21 +364,21 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["identity"]["serial"][0]) + "device identity serial";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["identity"]["serial"][0]) + "device identity serial";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 							}
 							// device.identification messages
-							else if (truData["osc"]["error"][0]["device"]["identification"] != null)
+							else if (joResponse["osc"]["error"][0]["device"]["identification"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["device"]["identification"]["visual"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["device"]["identification"]["visual"][0]) == 310)
 								{
 									SendData(cmdSubDeviceVisual);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["device"]["identification"]["visual"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["device"]["identification"]["visual"][0]) == 404)
 								{
 									gnDeviceIdentify = 0;
 									CustomSocketDeviceIdentify(this, new EventArgs());
@@ -386,23 +386,23 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["identification"]["visual"][0]) + "device identification visual";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["identification"]["visual"][0]) + "device identification visual";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// device.led messages
-							else if (truData["osc"]["error"][0]["device"]["led"] != null)
+							else if (joResponse["osc"]["error"][0]["device"]["led"] != null)
 							{
 								// device.led.brightness error
-								if (truData["osc"]["error"][0]["device"]["led"]["brightness"] != null)
+								if (joResponse["osc"]["error"][0]["device"]["led"]["brightness"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["led"]["brightness"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["led"]["brightness"][0]) == 310)
 									{
 										SendData(cmdSubLEDBrigtness);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["led"]["brightness"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["led"]["brightness"][0]) == 404)
 									{
 										gnLEDBrightness = 0;
 										CustomSocketLEDBrightness(this, new EventArgs());
@@ -410,23 +410,23 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["led"]["brightness"][0]) + "device led brightness";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["led"]["brightness"][0]) + "device led brightness";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 								// device.led.custom error
-								else if (truData["osc"]["error"][0]["device"]["led"]["custom"] != null)
+								else if (joResponse["osc"]["error"][0]["device"]["led"]["custom"] != null)
 								{
 									// device.led.custom.color error
-									if (truData["osc"]["error"][0]["device"]["led"]["custom"]["color"] != null)
+									if (joResponse["osc"]["error"][0]["device"]["led"]["custom"]["color"] != null)
 									{
 										// SUB? error
-										if(((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) == 310)
+										if(((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) == 310)
 										{
 											SendData(cmdSubLEDCustomColor);
 										}
 										// 404 error - device not connected
-										else if(((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) == 404)
+										else if(((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) == 404)
 										{
 											gnLEDCustomColor = 0;
 											CustomSocketLEDCustomColor(this, new EventArgs());
@@ -434,20 +434,20 @@ namespace WelnoVan
 										// other error - send to buffer
 										else
 										{
-											OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) + "device led custom color";
+											OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["color"][0]) + "device led custom color";
 											CustomSocketOSCError(this, new EventArgs());
 										}
 									}
 									// device.led.custom.active error
-									if (truData["osc"]["error"][0]["device"]["led"]["custom"]["active"] != null)
+									if (joResponse["osc"]["error"][0]["device"]["led"]["custom"]["active"] != null)
 									{
 										// SUB? error
-										if(((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) == 310)
+										if(((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) == 310)
 										{
 											SendData(cmdSubLEDCustomColorActive);
 										}
 										// 404 error - device not connected
-										else if(((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) == 404)
+										else if(((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) == 404)
 										{
 											gnLEDCustomColorActive = 0;
 											CustomSocketLEDCustomColorActive(this, new EventArgs());
@@ -455,21 +455,21 @@ namespace WelnoVan
 										// other error - send to buffer
 										else
 										{
-											OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) + "device led custom active";
+											OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["led"]["custom"]["active"][0]) + "device led custom active";
 											CustomSocketOSCError(this, new EventArgs());
 										}
 									}
 								}
 								// device.led.mic_on error
-								else if (truData["osc"]["error"][0]["device"]["led"]["mic_on"] != null)
+								else if (joResponse["osc"]["error"][0]["device"]["led"]["mic_on"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) == 310)
 									{
 										SendData(cmdSubLEDMicOnColor);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) == 404)
 									{
 										gnLEDMicOnColor = 0;
 										CustomSocketLEDMicOnColor(this, new EventArgs());
@@ -477,20 +477,20 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) + "device led mic on color";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_on"]["color"][0]) + "device led mic on color";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 								// device.led.mic_mute error
-								else if (truData["osc"]["error"][0]["device"]["led"]["mic_mute"] != null)
+								else if (joResponse["osc"]["error"][0]["device"]["led"]["mic_mute"] != null)
 								{
 									// SUB? error
-									if(((int)truData["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) == 310)
+									if(((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) == 310)
 									{
 										SendData(cmdSubLEDMicMuteColor);
 									}
 									// 404 error - device not connected
-									else if(((int)truData["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) == 404)
+									else if(((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) == 404)
 									{
 										gnLEDMicMuteColor = 0;
 										CustomSocketLEDMicMuteColor(this, new EventArgs());
@@ -498,25 +498,25 @@ namespace WelnoVan
 									// other error - send to buffer
 									else
 									{
-										OSCError = Convert.ToString((int)truData["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) + "device led mic mute color";
+										OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["device"]["led"]["mic_mute"]["color"][0]) + "device led mic mute color";
 										CustomSocketOSCError(this, new EventArgs());
 									}
 								}
 							}
 						}
 						// audio messages
-						else if (truData["osc"]["error"][0]["audio"] != null)
+						else if (joResponse["osc"]["error"][0]["audio"] != null)
 						{
 							// audio.mute error
-							if (truData["osc"]["error"][0]["audio"]["mute"] != null)
+							if (joResponse["osc"]["error"][0]["audio"]["mute"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["mute"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["mute"][0]) == 310)
 								{
 									SendData(cmdSubAudioMute);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["mute"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["mute"][0]) == 404)
 								{
 									gnAudioMute = 0;
 									CustomSocketAudioMute(this, new EventArgs());
@@ -524,20 +524,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["mute"][0]) + "audio mute";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["mute"][0]) + "audio mute";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.equalizer error
-							else if(truData["osc"]["error"][0]["audio"]["equalizer"]?["preset"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["equalizer"]?["preset"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) == 310)
 								{
 									SendData(cmdSubAudioEquPreset);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) == 404)
 								{
 									gnAudioEquPreset = 6;
 									CustomSocketAudioEquPreset(this, new EventArgs());
@@ -545,19 +545,19 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) + "audio equalizer preset";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["preset"][0]) + "audio equalizer preset";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
-							else if(truData["osc"]["error"][0]["audio"]["equalizer"]?["custom"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["equalizer"]?["custom"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) == 310)
 								{
 									SendData(cmdSubAudioEQLevels);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) == 404)
 								{
 									gnAudioEQCustom[0] = 0;
 									gnAudioEQCustom[1] = 0;
@@ -571,20 +571,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) + "audio equalizer custom";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["equalizer"]["custom"][0]) + "audio equalizer custom";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.exclusion error
-							else if(truData["osc"]["error"][0]["audio"]["exclusion"]?["active"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["exclusion"]?["active"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) == 310)
 								{
 									SendData(cmdSubExclusionZone);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) == 404)
 								{
 									gnExclusionZones[0] = 0;
 									gnExclusionZones[1] = 0;
@@ -596,20 +596,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) + "audio exclusion active";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["exclusion"]["active"][0]) + "audio exclusion active";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.out1 error
-							else if(truData["osc"]["error"][0]["audio"]["out1"]?["attenuation"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["out1"]?["attenuation"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) == 310)
 								{
 									SendData(cmdSubAudioAttenuation);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) == 404)
 								{
 									gnAudioAttenuation = 0;
 									CustomSocketAudioAttenutation(this, new EventArgs());
@@ -617,20 +617,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) + "audio out1 attenuation";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["out1"]["attenuation"][0]) + "audio out1 attenuation";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.source_detection error
-							else if(truData["osc"]["error"][0]["audio"]["source_detection"]?["threshold"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["source_detection"]?["threshold"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) == 310)
 								{
 									SendData(cmdSubAudioSourceDetection);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) == 404)
 								{
 									gsAudioSourceDetection = "";
 									CustomSocketAudioSourceDetection(this, new EventArgs());
@@ -638,20 +638,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) + "audio source detection threshold";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["source_detection"]["threshold"][0]) + "audio source detection threshold";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.truvoicelift error
-							else if(truData["osc"]["error"][0]["audio"]["voice_lift"]?["active"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["voice_lift"]?["active"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) == 310)
 								{
 									SendData(cmdSubTruVoiceLift);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) == 404)
 								{
 									gnAudioVoiceLift = 0;
 									CustomSocketAudioVoiceLift(this, new EventArgs());
@@ -659,20 +659,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) + "audio voice lift active";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["voice_lift"]["active"][0]) + "audio voice lift active";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// audio.priority error
-							else if(truData["osc"]["error"][0]["audio"]["priority"]?["active"] != null)
+							else if(joResponse["osc"]["error"][0]["audio"]["priority"]?["active"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["audio"]["priority"]["active"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["audio"]["priority"]["active"][0]) == 310)
 								{
 									SendData(cmdSubPriorityZone);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["audio"]["priority"]["active"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["audio"]["priority"]["active"][0]) == 404)
 								{
 									gnAudioPriorityZone[0] = 0;
 									CustomSocketAudioPriorityZone(this, new EventArgs());
@@ -680,24 +680,24 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["audio"]["priority"]["active"][0]) + "audio priority active";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["audio"]["priority"]["active"][0]) + "audio priority active";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 						}
 						// m messages
-						else if (truData["osc"]["error"][0]["m"] != null)
+						else if (joResponse["osc"]["error"][0]["m"] != null)
 						{
 							// m.beam.elevation error
-							if (truData["osc"]["error"][0]["m"]["beam"]?["elevation"] != null)
+							if (joResponse["osc"]["error"][0]["m"]["beam"]?["elevation"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["m"]["beam"]["elevation"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["m"]["beam"]["elevation"][0]) == 310)
 								{
 									SendData(cmdSubBeamElevation);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["m"]["beam"]["elevation"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["m"]["beam"]["elevation"][0]) == 404)
 								{
 									gnBeamElevation = 0;
 									CustomSocketBeamElevation(this, new EventArgs());
@@ -705,20 +705,20 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["m"]["beam"]["elevation"][0]) + "m beam elevation";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["m"]["beam"]["elevation"][0]) + "m beam elevation";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// m.beam.azimuth error
-							else if (truData["osc"]["error"][0]["m"]["beam"]?["azimuth"] != null)
+							else if (joResponse["osc"]["error"][0]["m"]["beam"]?["azimuth"] != null)
 							{
 								// SUB? error
-								if(((int)truData["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) == 310)
 								{
 									SendData(cmdSubBeamAzimuth);
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) == 404)
 								{
 									gnBeamAzimuth = 0;
 									CustomSocketBeamAzimuth(this, new EventArgs());
@@ -726,14 +726,14 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) + "m beam azimuth";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["m"]["beam"]["azimuth"][0]) + "m beam azimuth";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 							// m.in1.peak error
-							else if (truData["osc"]["error"][0]["m"]["in1"]?["peak"] != null)
+							else if (joResponse["osc"]["error"][0]["m"]["in1"]?["peak"] != null)
 							{
-								if(((int)truData["osc"]["error"][0]["m"]["in1"]["peak"][0]) == 310)
+								if(((int)joResponse["osc"]["error"][0]["m"]["in1"]["peak"][0]) == 310)
 								{
 									// SUB? error
 									if (gnAudioLeveldBTracking == true)
@@ -742,7 +742,7 @@ namespace WelnoVan
 									}
 								}
 								// 404 error - device not connected
-								else if(((int)truData["osc"]["error"][0]["m"]["in1"]["peak"][0]) == 404)
+								else if(((int)joResponse["osc"]["error"][0]["m"]["in1"]["peak"][0]) == 404)
 								{
 									gnAudioOut1LevelDb = 0;
 									CustomSocketAudioOutLevelDb(this, new EventArgs());
@@ -750,23 +750,23 @@ namespace WelnoVan
 								// other error - send to buffer
 								else
 								{
-									OSCError = Convert.ToString((int)truData["osc"]["error"][0]["m"]["in1"]["peak"][0]) + "m in1 peak";
+									OSCError = Convert.ToString((int)joResponse["osc"]["error"][0]["m"]["in1"]["peak"][0]) + "m in1 peak";
 									CustomSocketOSCError(this, new EventArgs());
 								}
 							}
 						}
 						// osc state error
-						else if(truData["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
+						else if(joResponse["osc"]["error"][0]["osc"]?["state"]?["subscribe"] != null)
 						{
 							// get OSC error
-							if(((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0 && (string)truData["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
+							if(((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0 && (string)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"].ElementAtOrDefault(1) != null)
 							{
-								OSCError = "Error #" + Convert.ToString((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString(truData["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
+								OSCError = "Error #" + Convert.ToString((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + " for command " + Convert.ToString(joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][1]);
 								CustomSocketOSCError(this, new EventArgs());
 							}
-							else if(((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0)
+							else if(((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) > 0)
 							{
-								OSCError = "Error #" + Convert.ToString((int)truData["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + "state subscribe";
+								OSCError = "Error #" + Convert.ToString((int)joResponse["osc"]["error"][0]["osc"]["state"]["subscribe"][0]) + "state subscribe";
 								CustomSocketOSCError(this, new EventArgs());
 							}
 						}
@@ -779,90 +779,90 @@ namespace WelnoVan
 					}
 				}
 				// Does Input String contain Device Info?
-				else if (truData["device"] != null)
+				else if (joResponse["device"] != null)
 				{
 					// device name
-					if (truData["device"]["name"] != null)
+					if (joResponse["device"]["name"] != null)
 					{
-						gsDeviceName = (string)truData["device"]["name"];
+						gsDeviceName = (string)joResponse["device"]["name"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceName(this, new EventArgs());
 					}
 					// device Location
-					else if(truData["device"]["location"] != null)
+					else if(joResponse["device"]["location"] != null)
 					{
-						gsDeviceLocation = (string)truData["device"]["location"];
+						gsDeviceLocation = (string)joResponse["device"]["location"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceLocation(this, new EventArgs());
 					}
 					// device position
-					else if(truData["device"]["position"] != null)
+					else if(joResponse["device"]["position"] != null)
 					{
-						gsDevicePosition = (string)truData["device"]["position"];
+						gsDevicePosition = (string)joResponse["device"]["position"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDevicePosition(this, new EventArgs());
 					}
 					// device identification visual
-					else if(truData["device"]["identification"] != null)
+					else if(joResponse["device"]["identification"] != null)
 					{
-						gnDeviceIdentify = Convert.ToInt16((bool)truData["device"]["identification"]["visual"]);
+						gnDeviceIdentify = Convert.ToInt16((bool)joResponse["device"]["identification"]["visual"]);
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceIdentify(this, new EventArgs());
 					}
 					// device led
-					else if(truData["device"]["led"] != null)
+					else if(joResponse["device"]["led"] != null)
 					{
 						// device led brightness
-						if (truData["device"]["led"]["brightness"] != null)
+						if (joResponse["device"]["led"]["brightness"] != null)
 						{
-							gnLEDBrightness = Convert.ToInt16((int)truData["device"]["led"]["brightness"]);
+							gnLEDBrightness = Convert.ToInt16((int)joResponse["device"]["led"]["brightness"]);
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketLEDBrightness(this, new EventArgs());
 						}
 						// device led custom
-						else if(truData["device"]["led"]["custom"] != null)
+						else if(joResponse["device"]["led"]["custom"] != null)
 						{
 							// device led custom color
-							if(truData["device"]["led"]["custom"]["color"] != null)
+							if(joResponse["device"]["led"]["custom"]["color"] != null)
 							{
-								gnLEDCustomColor = ColorConverter((string)truData["device"]["led"]["custom"]["color"]);
+								gnLEDCustomColor = ColorConverter((string)joResponse["device"]["led"]["custom"]["color"]);
 							
 								// Send Out new feedback to SIMPL Plus
 								CustomSocketLEDCustomColor(this, new EventArgs());
 							}
 							// device led custom active
-							if(truData["device"]["led"]["custom"]["active"] != null)
+							if(joResponse["device"]["led"]["custom"]["active"] != null)
 							{
-								gnLEDCustomColorActive = Convert.ToInt16((bool)truData["device"]["led"]["custom"]["active"]);
+								gnLEDCustomColorActive = Convert.ToInt16((bool)joResponse["device"]["led"]["custom"]["active"]);
 							
 								// Send Out new feedback to SIMPL Plus
 								CustomSocketLEDCustomColorActive(this, new EventArgs());
 							}
 						}
 						// device led mic_on
-						else if(truData["device"]["led"]["mic_on"] != null)
+						else if(joResponse["device"]["led"]["mic_on"] != null)
 						{
 							// device led mic_on color
-							if(truData["device"]["led"]["mic_on"]["color"] != null)
+							if(joResponse["device"]["led"]["mic_on"]["color"] != null)
 							{
-								gnLEDMicOnColor = ColorConverter((string)truData["device"]["led"]["mic_on"]["color"]);
+								gnLEDMicOnColor = ColorConverter((string)joResponse["device"]["led"]["mic_on"]["color"]);
 							
 								// Send Out new feedback to SIMPL Plus
 								CustomSocketLEDMicOnColor(this, new EventArgs());
 							}
 						}
 						// device led mic_mute
-						else if(truData["device"]["led"]["mic_mute"] != null)
+						else if(joResponse["device"]["led"]["mic_mute"] != null)
 						{
 							// device led mic_mute color
-							if(truData["device"]["led"]["mic_mute"]["color"] != null)
+							if(joResponse["device"]["led"]["mic_mute"]["color"] != null)
 							{
-								gnLEDMicMuteColor = ColorConverter((string)truData["device"]["led"]["mic_mute"]["color"]);
+								gnLEDMicMuteColor = ColorConverter((string)joResponse["device"]["led"]["mic_mute"]["color"]);
 							
 								// Send Out new feedback to SIMPL Plus
 								CustomSocketLEDMicMuteColor(this, new EventArgs());
@@ -870,83 +870,83 @@ namespace WelnoVan
 						}
 					}
 					// device identification
-					else if(truData["device"]["identity"]["product"] != null)
+					else if(joResponse["device"]["identity"]["product"] != null)
 					{
-						gsDeviceIdentityProduct = (string)truData["device"]["identity"]["product"];
+						gsDeviceIdentityProduct = (string)joResponse["device"]["identity"]["product"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceIdentityProduct(this, new EventArgs());
 					}
-					else if(truData["device"]["identity"]["version"] != null)
+					else if(joResponse["device"]["identity"]["version"] != null)
 					{
-						gsDeviceIdentityVersion = (string)truData["device"]["identity"]["version"];
+						gsDeviceIdentityVersion = (string)joResponse["device"]["identity"]["version"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceIdentityVersion(this, new EventArgs());
 					}
-					else if(truData["device"]["identity"]["serial"] != null)
+					else if(joResponse["device"]["identity"]["serial"] != null)
 					{
-						gsDeviceIdentitySerial = (string)truData["device"]["identity"]["serial"];
+						gsDeviceIdentitySerial = (string)joResponse["device"]["identity"]["serial"];
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketDeviceIdentitySerial(this, new EventArgs());
 					}
 				}
 				// Does Input String contain Audio Info?
-				else if (truData["audio"] != null)
+				else if (joResponse["audio"] != null)
 				{
 					// Update Audio Mute Boolean
-					if (truData["audio"]["mute"] != null)
+					if (joResponse["audio"]["mute"] != null)
 					{
-						gnAudioMute = Convert.ToInt16((bool)truData["audio"]["mute"]);
+						gnAudioMute = Convert.ToInt16((bool)joResponse["audio"]["mute"]);
 
 						// Send Out new feedback to SIMPL Plus
 						CustomSocketAudioMute(this, new EventArgs());
 					}
-					else if (truData["audio"]["out1"] != null)
+					else if (joResponse["audio"]["out1"] != null)
 					{
 						// Update Audio Volume Level
-						if (truData["audio"]["out1"]["attenuation"] != null)
+						if (joResponse["audio"]["out1"]["attenuation"] != null)
 						{
-							gnAudioAttenuation = Convert.ToInt16((int)truData["audio"]["out1"]["attenuation"]);
+							gnAudioAttenuation = Convert.ToInt16((int)joResponse["audio"]["out1"]["attenuation"]);
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioAttenutation(this, new EventArgs());
 						}
 					}
-					else if (truData["audio"]["equalizer"] != null)
+					else if (joResponse["audio"]["equalizer"] != null)
 					{
-						if (truData["audio"]["equalizer"]["preset"] != null)
+						if (joResponse["audio"]["equalizer"]["preset"] != null)
 						{
-							gnAudioEquPreset = EquPresetConverter((string)truData["audio"]["equalizer"]["preset"]);
+							gnAudioEquPreset = EquPresetConverter((string)joResponse["audio"]["equalizer"]["preset"]);
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioEquPreset(this, new EventArgs());
 						}
-						else if (truData["audio"]["equalizer"]["custom"] != null)
+						else if (joResponse["audio"]["equalizer"]["custom"] != null)
 						{
-							JToken customLevels = truData["audio"]["equalizer"]["custom"];
+							JToken customLevels = joResponse["audio"]["equalizer"]["custom"];
 							gnAudioEQCustom = customLevels.Values<short>().ToArray();
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioEQLevels(this, new EventArgs());
 						}
 					}
-					else if (truData["audio"]["source_detection"] != null)
+					else if (joResponse["audio"]["source_detection"] != null)
 					{
-						if (truData["audio"]["source_detection"]["threshold"] != null)
+						if (joResponse["audio"]["source_detection"]["threshold"] != null)
 						{
-							gsAudioSourceDetection = (string)truData["audio"]["source_detection"]["threshold"];
+							gsAudioSourceDetection = (string)joResponse["audio"]["source_detection"]["threshold"];
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioSourceDetection(this, new EventArgs());
 						}
 					}
-					else if (truData["audio"]["exclusion"] != null)
+					else if (joResponse["audio"]["exclusion"] != null)
 					{
-						if ((truData["audio"]["exclusion"]["active"]) != null)
+						if ((joResponse["audio"]["exclusion"]["active"]) != null)
 						{
-							JToken customLevels = truData["audio"]["exclusion"]["active"];
+							JToken customLevels = joResponse["audio"]["exclusion"]["active"];
 							gnExclusionZonesBool = customLevels.Values<bool>().ToArray();
 
 							// Yea this is ugly bu it works...
@@ -960,21 +960,21 @@ namespace WelnoVan
 							CustomSocketAudioExclusionZones(this, new EventArgs());
 						}
 					}
-					else if (truData["audio"]["voice_lift"] != null)
+					else if (joResponse["audio"]["voice_lift"] != null)
 					{
-						if ((truData["audio"]["voice_lift"]["active"]) != null)
+						if ((joResponse["audio"]["voice_lift"]["active"]) != null)
 						{
-							gnAudioVoiceLift = Convert.ToInt16((bool)truData["audio"]["voice_lift"]["active"]);
+							gnAudioVoiceLift = Convert.ToInt16((bool)joResponse["audio"]["voice_lift"]["active"]);
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioVoiceLift(this, new EventArgs());
 						}
 					}
-					else if (truData["audio"]["priority"] != null)
+					else if (joResponse["audio"]["priority"] != null)
 					{
-						if ((truData["audio"]["priority"]["active"]) != null)
+						if ((joResponse["audio"]["priority"]["active"]) != null)
 						{
-							JToken customLevels = truData["audio"]["priority"]["active"];
+							JToken customLevels = joResponse["audio"]["priority"]["active"];
 							gnAudioPriorityBool[0] = (bool)customLevels;
 
 							gnAudioPriorityZone[0] = Convert.ToInt16(gnAudioPriorityBool[0]);
@@ -985,32 +985,32 @@ namespace WelnoVan
 					}
 				}
 				// Does Input String contain Meter Info?
-				else if (truData["m"] != null)
+				else if (joResponse["m"] != null)
 				{
 					// Does Input String contain Beam Azimuth or Elevation?
-					if (truData["m"]["beam"] != null)
+					if (joResponse["m"]["beam"] != null)
 					{
-						if (truData["m"]["beam"]["azimuth"] != null)
+						if (joResponse["m"]["beam"]["azimuth"] != null)
 						{
-							gnBeamAzimuth = (short)truData["m"]["beam"]["azimuth"];
+							gnBeamAzimuth = (short)joResponse["m"]["beam"]["azimuth"];
 							
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketBeamAzimuth(this, new EventArgs());
 						}
-						else if (truData["m"]["beam"]["elevation"] != null)
+						else if (joResponse["m"]["beam"]["elevation"] != null)
 						{
-							gnBeamElevation = (short)truData["m"]["beam"]["elevation"];
+							gnBeamElevation = (short)joResponse["m"]["beam"]["elevation"];
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketBeamElevation(this, new EventArgs());
 						}
 					}
 					// Does Input String contain In1 Levels?
-					else if (truData["m"]["in1"] != null)
+					else if (joResponse["m"]["in1"] != null)
 					{
-						if(truData["m"]["in1"]["peak"] != null)
+						if(joResponse["m"]["in1"]["peak"] != null)
 						{
-							gnAudioOut1LevelDb = Convert.ToInt16((Int32)truData["m"]["in1"]["peak"]);
+							gnAudioOut1LevelDb = Convert.ToInt16((Int32)joResponse["m"]["in1"]["peak"]);
 
 							// Send Out new feedback to SIMPL Plus
 							CustomSocketAudioOutLevelDb(this, new EventArgs());
