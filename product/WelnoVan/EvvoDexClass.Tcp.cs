@@ -44,11 +44,11 @@ namespace WelnoVan
 				if (client != null)
 				{
 					client.Dispose();
-					client = new TCPClient(gsIPAddress.ToString(), gnPort, 64000);
+					client = new TCPClient(gsIPAddress.ToString(), gnPort, gnBufferSize);
 				}
 				else
 				{
-					client = new TCPClient(gsIPAddress.ToString(), gnPort, 64000);
+					client = new TCPClient(gsIPAddress.ToString(), gnPort, gnBufferSize);
 				}
 				client.SocketStatusChange += new TCPClientSocketStatusChangeEventHandler(SocketStatusChange);
                 client.SocketSendOrReceiveTimeOutInMs = 0;
@@ -68,11 +68,10 @@ namespace WelnoVan
         /// <param name="clientSocketStatus">TCPCLient Socket status</param>
         public void SocketStatusChange(TCPClient client, SocketStatus clientSocketStatus)
         {
-            ushort nCommunicatingState = SocketGetStatus;
             SocketGetStatus = (ushort)clientSocketStatus;
             try
             {
-                if (SocketGetStatus != 2)
+                if (SocketGetStatus != ETH_STATUS_CONNECTED)
                 {
                     if (InitTCPConnection == null)
                     {
@@ -84,7 +83,7 @@ namespace WelnoVan
 						InitTCPConnection = new CTimer(InitialzeTCP, null, 5000, 10000);
                     }
                 }
-                if (SocketGetStatus == 2)
+                if (SocketGetStatus == ETH_STATUS_CONNECTED)
                 {
 					if (InitTCPConnection != null)
 					{
@@ -115,9 +114,9 @@ namespace WelnoVan
         {
             try
             {
-                if ((SocketStatus)client.ClientStatus == SocketStatus.SOCKET_STATUS_CONNECTED)
+                if (client.ClientStatus == SocketStatus.SOCKET_STATUS_CONNECTED)
                 {
-                    client.ReceiveDataAsync(recieveCallBack);
+                    client.ReceiveDataAsync(receiveCallBack);
                 }
             }
             catch(Exception ex)
@@ -127,11 +126,11 @@ namespace WelnoVan
         }
         
         /// <summary>
-        /// Recieve callback
+        /// Receive callback
         /// </summary>
         /// <param name="client"></param>
         /// <param name="rxSize"></param>
-        private void recieveCallBack(TCPClient client, int rxSize)
+        private void receiveCallBack(TCPClient client, int rxSize)
         {
             try
             {
@@ -161,7 +160,7 @@ namespace WelnoVan
             }
             catch (Exception ex)
             {
-                ErrorLog.Error("[EvvoDexClass]---[recieveCallBack]Exception Error: {0}", ex.Message);
+                ErrorLog.Error("[EvvoDexClass]---[receiveCallBack]Exception Error: {0}", ex.Message);
             }	
         }
         

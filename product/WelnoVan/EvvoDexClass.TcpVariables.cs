@@ -1,7 +1,4 @@
 using System;
-using Crestron.SimplSharp;
-
-using System;
 
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronSockets;
