@@ -501,9 +501,9 @@ namespace UserModule_WELBELIO
 		        SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
 		        
                 if (BRIGHTNESS  .UshortValue >= 0 && BRIGHTNESS  .UshortValue <= 100) { SLDWFENLANIX.SetBrightness((short)BRIGHTNESS.UshortValue); }
-                    else if (BRIGHTNESS.UshortValue > 100) { SLDWFENLANIX.SetBrightness((short)100); }
-                        else if (BRIGHTNESS.UshortValue < 0) { SLDWFENLANIX.SetBrightness((short)0); }
-                            else { SLDWFENLANIX.SetBrightness((short)0); }
+                    else if (BRIGHTNESS.UshortValue > 100) { SLDWFENLANIX.SetBrightness(100); }
+                        else if (BRIGHTNESS.UshortValue < 0) { SLDWFENLANIX.SetBrightness(0); }
+                            else { SLDWFENLANIX.SetBrightness(0); }
 
 		    
 		    }
@@ -1012,7 +1012,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_SOCKETRECEIVE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1021,7 +1020,7 @@ namespace UserModule_WELBELIO
                 GSRECEIVEBUFFER.UpdateValue(SLDWFENLANIX.gsReceiveBuffer);
 
                 // Issue Text to Online Tx
-                ((CrestronString)PASS_THRU_OUT).UpdateValue(GSRECEIVEBUFFER);
+                PASS_THRU_OUT.UpdateValue(GSRECEIVEBUFFER);
             
 			}
 			finally
@@ -1035,7 +1034,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_SOCKETCOMMUNICATING(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1055,13 +1053,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICENAME(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of DEVICE NAME
-                ((CrestronString)DEVICE_NAME).UpdateValue(SLDWFENLANIX.gsDeviceName);
+                DEVICE_NAME.UpdateValue(SLDWFENLANIX.gsDeviceName);
 
 			}
 			finally
@@ -1075,7 +1072,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICESTATE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1095,13 +1091,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICEGROUP(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of DEVICE GROUP
-                ((CrestronString)DEVICE_GROUP).UpdateValue(SLDWFENLANIX.gsDeviceGroup);
+                DEVICE_GROUP.UpdateValue(SLDWFENLANIX.gsDeviceGroup);
             
 			}
 			finally
@@ -1115,13 +1110,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICEIDENTITYPRODUCT(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of DEVICE IDENTITY PRODUCT
-                ((CrestronString)DEVICE_IDENTITY_PRODUCT).UpdateValue(SLDWFENLANIX.gsDeviceIdentityProduct);
+                DEVICE_IDENTITY_PRODUCT.UpdateValue(SLDWFENLANIX.gsDeviceIdentityProduct);
             
 			}
 			finally
@@ -1135,13 +1129,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICEIDENTITYVERSION(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of DEVICE FIRMWARE
-                ((CrestronString)DEVICE_FIRMWARE).UpdateValue(SLDWFENLANIX.gsDeviceIdentityVersion);
+                DEVICE_FIRMWARE.UpdateValue(SLDWFENLANIX.gsDeviceIdentityVersion);
             
 			}
 			finally
@@ -1155,13 +1148,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICEIDENTITYSERIAL(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of DEVICE SERIAL NUMBER
-                ((CrestronString)DEVICE_SERIAL_NUMBER ).UpdateValue(SLDWFENLANIX.gsDeviceIdentitySerial);
+                DEVICE_SERIAL_NUMBER.UpdateValue(SLDWFENLANIX.gsDeviceIdentitySerial);
             
 			}
 			finally
@@ -1176,7 +1168,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_DEVICEBRIGHTNESS(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1199,7 +1190,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1BATBARS(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1220,7 +1210,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1BATGAUGE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1241,7 +1230,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1BATLIFETIME(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1263,7 +1251,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1DEVICETYPE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1284,7 +1271,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1SWITCH1STATE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1304,13 +1290,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_MATESTX1WARNINGS(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read TX1 warnings
-                ((CrestronString)WARNINGS).UpdateValue(SLDWFENLANIX.gsMatesTX1Warnings);
+                WARNINGS.UpdateValue(SLDWFENLANIX.gsMatesTX1Warnings);
 
 			}
 			finally
@@ -1327,7 +1312,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1IDENTIFY(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1348,7 +1332,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1RFQUALITY(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1369,7 +1352,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1MUTESWITCH(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1391,7 +1373,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1MUTESTATE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1412,7 +1393,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1PAIR(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1433,7 +1413,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_RX1LEDACTIVE(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1454,7 +1433,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_AUDIOOUT1LEVELDB(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1476,7 +1454,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_AUDIOLOWCUT(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1496,7 +1473,6 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_AUDIOEQUPRESET(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -1518,13 +1494,12 @@ namespace UserModule_WELBELIO
         //--------------------
 		public void FENLANIX_OSCERROR(object __sender__, System.EventArgs E)											
 		{
-			FenlanixSLDWClass caller = __sender__ as FenlanixSLDWClass;
 			try				
 			{
 				SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 // Read value of error for OSC
-                ((CrestronString)ERRORS).UpdateValue(SLDWFENLANIX.OSCError);
+                ERRORS.UpdateValue(SLDWFENLANIX.OSCError);
             
 			}
 			finally
